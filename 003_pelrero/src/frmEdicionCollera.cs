@@ -1,5 +1,3 @@
-using CrystalDecisions.CrystalReports.Engine;
-using ControlLibrary;
 using Entidades;
 using System;
 using System.Collections.Generic;

@@ -316,12 +316,12 @@ namespace pelrero
             this.groupBox2.SuspendLayout();
             this.cmdImportarColleras.BeginInit();
             this.lblRutaCSV.BeginInit();
-            this.listaSeriesRodeoBindingSource.BeginInit();
+            ((ISupportInitialize)this.listaSeriesRodeoBindingSource).BeginInit();
             this.pelreroDataSet.BeginInit();
             this.cmdBuscarArchivoCSV.BeginInit();
             this.kryptonLabel2.BeginInit();
             this.kryptonLabel1.BeginInit();
-            this.getRodeoBindingSource.BeginInit();
+            ((ISupportInitialize)this.getRodeoBindingSource).BeginInit();
             this.cmdVerEjemplo.BeginInit();
             base.SuspendLayout();
             this.kryptonPanel1.Controls.Add(this.groupBox3);
@@ -450,12 +450,12 @@ namespace pelrero
             this.groupBox2.PerformLayout();
             this.cmdImportarColleras.EndInit();
             this.lblRutaCSV.EndInit();
-            this.listaSeriesRodeoBindingSource.EndInit();
+            ((ISupportInitialize)this.listaSeriesRodeoBindingSource).EndInit();
             this.pelreroDataSet.EndInit();
             this.cmdBuscarArchivoCSV.EndInit();
             this.kryptonLabel2.EndInit();
             this.kryptonLabel1.EndInit();
-            this.getRodeoBindingSource.EndInit();
+            ((ISupportInitialize)this.getRodeoBindingSource).EndInit();
             this.cmdVerEjemplo.EndInit();
             base.ResumeLayout(false);
         }

@@ -226,7 +226,7 @@ namespace pelrero
             if (num_sorteos == 0 && 
                 !this.esSerieDeCampeones() && 
                 !Rodeo.esClasificatorio(_tipo_rodeo) && 
-                _tipo_rodeo != TIPO_RODEO.CAMPEONATO_NACIONAL) 
+                _tipo_rodeo != TIPO_RODEO.CAMPEONATO_NACIONAL_RODEO) 
             {
                 MessageBox.Show("Debe realizar el sorteo de las colleras primero.", "Pelrero",
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -345,7 +345,7 @@ namespace pelrero
                 }
                 // Five extra teams fill the national championship's champions slots, so a sixth is
                 // refused.
-                if (this._tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL && this.getNumCollerasExtraCampeones() >= 5) {
+                if (this._tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL_RODEO && this.getNumCollerasExtraCampeones() >= 5) {
                     MessageBox.Show("No se pueden agregar nuevas colleras a la serie.\nYa se ha inscrito la collera que defiende su titulo y los 4 ganadores de Clasificatórios.", "Pelrero",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -389,7 +389,7 @@ namespace pelrero
                 {
                     return;
                 }
-                if (_tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL || Rodeo.esClasificatorio(_tipo_rodeo))
+                if (_tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL_RODEO || Rodeo.esClasificatorio(_tipo_rodeo))
                 {
                     // The grid has not been refilled yet, so the new team is not counted. With 8
                     // rows it gets order 9, which puts it last.
@@ -621,7 +621,7 @@ namespace pelrero
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                if (this._tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL) {
+                if (this._tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL_RODEO) {
                     MessageBox.Show("Los series del Campeonato Nacional no pueden ser sorteadas.", "Pelrero",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using pelrero.rodeo;
-using pelrero.Planificacion;
 using System.Data.SqlClient;
 using pelrero.controles;
 

@@ -47,6 +47,9 @@ namespace pelrero.rodeo
         _1ER_CASIFICATORIO_CENTRO_NORTE,
         _2DO_CASIFICATORIO_CENTRO_SUR,
         _2DO_CASIFICATORIO_CENTRO_NORTE,
+        DRIVING_ATTELAGE,
+        DOMA_INTERNACIONAL,
+        COMPLETO,
         /// <summary>
         /// Stays last, as the sentinel for a type that could not be matched.
         /// </summary>

@@ -1,6 +1,5 @@
 using pelrero.rodeo.mov_rienda;
 using pelrero.rodeo.mov_rienda.ejercicio;
-using pelrero.rodeo.mov_rienda.entrada_datos;
 using System;
 using System.Windows.Forms;
 
