@@ -20,6 +20,17 @@ BASE=$(cadena "Initial Catalog")
 
 espera_puerto() { for i in $(seq 1 100); do (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null && return 0; sleep 0.2; done; echo "nada escucha en el puerto $1" >&2; return 1; }
 
+# inicia NOMBRE PROYECTO PUERTO [ARGS]: builds stubs/PROYECTO and starts it unless its port is taken.
+inicia() {
+  local nombre=$1 proyecto=$2 puerto=$3; shift 3
+  [ -f stubs/$proyecto/$proyecto.csproj ] || return 0
+  (echo > /dev/tcp/127.0.0.1/$puerto) 2>/dev/null && return 0
+  dotnet build -c Release -v q stubs/$proyecto/$proyecto.csproj > "$ESTADO/build-$nombre.log"
+  dotnet stubs/$proyecto/bin/Release/net10.0/$proyecto.dll "$@" > "$ESTADO/$nombre.log" 2>&1 &
+  echo $! > "$ESTADO/$nombre.pid"
+  espera_puerto $puerto
+}
+
 case "$1" in
 install)
   faltan=""
@@ -46,19 +57,9 @@ start)
     mysql -e "CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci"
     mysql "$db" < 003_pelrero/db/pelrero.sql
   fi
-  dotnet build -c Release -v q stubs/SqlServer/SqlServer.csproj > "$ESTADO/build-sqlserver.log"
-  dotnet build -c Release -v q stubs/Federacion/Federacion.csproj > "$ESTADO/build-federacion.log"
-  if ! (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null; then
-    dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll > "$ESTADO/sqlserver.log" 2>&1 &
-    echo $! > "$ESTADO/sqlserver.pid"
-    espera_puerto 1433
-  fi
-  if ! (echo > /dev/tcp/127.0.0.1/8080) 2>/dev/null; then
-    cp -n stubs/Federacion/datos.json "$ESTADO/federacion.json"
-    dotnet stubs/Federacion/bin/Release/net10.0/Federacion.dll --puerto 8080 --datos "$ESTADO/federacion.json" > "$ESTADO/federacion.log" 2>&1 &
-    echo $! > "$ESTADO/federacion.pid"
-    espera_puerto 8080
-  fi
+  inicia sqlserver SqlServer 1433
+  [ -f "$ESTADO/federacion.json" ] || [ ! -f stubs/Federacion/datos.json ] || cp stubs/Federacion/datos.json "$ESTADO/federacion.json"
+  inicia federacion Federacion 8080 --puerto 8080 --datos "$ESTADO/federacion.json"
   ;;
 stop)
   for s in sqlserver federacion; do
