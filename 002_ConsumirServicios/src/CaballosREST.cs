@@ -76,9 +76,10 @@ namespace ConsumirServicios
                 request.Method = Method.Post;
 
                 var jsonToSend = JsonConvert.SerializeObject(caballo);
-                // The body is sent as a raw JSON string; the content type given here is what the
-                // server sees.
-                request.AddParameter("application/json; charset=utf-8", jsonToSend, ParameterType.RequestBody);
+                // The body is sent as a raw JSON string. RestSharp 108 takes the name as the body's
+                // media type and adds "; charset=utf-8" itself; a name with that parameter in it
+                // throws FormatException before anything is sent.
+                request.AddParameter("application/json", jsonToSend, ParameterType.RequestBody);
                 request.RequestFormat = DataFormat.Json;
 
                 RestResponse response = client.Execute(request);
@@ -123,7 +124,7 @@ namespace ConsumirServicios
                 request.Method = Method.Post;
 
                 var jsonToSend = JsonConvert.SerializeObject(caballo);
-                request.AddParameter("application/json; charset=utf-8", jsonToSend, ParameterType.RequestBody);
+                request.AddParameter("application/json", jsonToSend, ParameterType.RequestBody);
                 request.RequestFormat = DataFormat.Json;
 
                 RestResponse response = client.Execute(request);
