@@ -142,7 +142,27 @@ namespace ComponentFactory.Krypton.Toolkit
         public void EndInit() { }
     }
 
-    public class KryptonSplitContainer : SplitContainer { }
+    /// <summary>
+    /// A SplitContainer whose Panel1 and Panel2 are panels that fill the two sides and can be
+    /// initialized (ISupportInitialize), as the designer code expects.
+    /// </summary>
+    public class KryptonSplitContainer : SplitContainer
+    {
+        public KryptonSplitContainer()
+        {
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
+        }
+        public new PanelDividido Panel1 { get; } = new PanelDividido();
+        public new PanelDividido Panel2 { get; } = new PanelDividido();
+
+        public class PanelDividido : System.Windows.Forms.Panel, ISupportInitialize
+        {
+            public PanelDividido() { Dock = DockStyle.Fill; }
+            public void BeginInit() { }
+            public void EndInit() { }
+        }
+    }
 
     /// <summary>A panel with a heading strip on top, a footer strip and a content Panel between them.</summary>
     public class KryptonHeaderGroup : System.Windows.Forms.Panel, ISupportInitialize
