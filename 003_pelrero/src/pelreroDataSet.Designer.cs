@@ -130,6 +130,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn id_rodeoColumn { get { return this.Columns["id_rodeo"]; } }
             public DataColumn tipo_rodeoColumn { get { return this.Columns["tipo_rodeo"]; } }
             public DataColumn id_clubColumn { get { return this.Columns["id_club"]; } }
             public DataColumn id_asociacionColumn { get { return this.Columns["id_asociacion"]; } }
@@ -202,6 +203,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn id_rodeoColumn { get { return this.Columns["id_rodeo"]; } }
             public int Count { get { return this.Rows.Count; } }
 
             public listaRodeosRow this[int index] { get { return ((listaRodeosRow)(this.Rows[index])); } }
@@ -244,6 +246,7 @@ namespace pelrero {
             }
 
             public DataColumn id_rodeo_serieColumn { get { return this.Columns["id_rodeo_serie"]; } }
+            public DataColumn id_rodeoColumn { get { return this.Columns["id_rodeo"]; } }
             public DataColumn id_serieColumn { get { return this.Columns["id_serie"]; } }
             public int Count { get { return this.Rows.Count; } }
 
@@ -281,6 +284,7 @@ namespace pelrero {
             public int id_rodeo_serie { get { return ((int)(this["id_rodeo_serie"])); } }
             public int id_rodeo { get { return ((int)(this["id_rodeo"])); } }
             public int id_serie { get { return ((int)(this["id_serie"])); } }
+            public string glosa_serie { get { return ((string)(this["glosa_serie"])); } }
             public string delegado { get { return ((string)(this["delegado"])); } }
             public bool IsdelegadoNull() { return this.IsNull("delegado"); }
             public string secretario { get { return ((string)(this["secretario"])); } }
@@ -341,6 +345,7 @@ namespace pelrero {
 
             public int id_rodeo_serie { get { return ((int)(this["id_rodeo_serie"])); } }
             public int id_serie { get { return ((int)(this["id_serie"])); } }
+            public string glosa_serie { get { return ((string)(this["glosa_serie"])); } }
             public System.DateTime fecha_hora_inicio { get { return ((System.DateTime)(this["fecha_hora_inicio"])); } }
             public bool Isfecha_hora_inicioNull() { return this.IsNull("fecha_hora_inicio"); }
             public System.DateTime fecha_hora_finalizacion { get { return ((System.DateTime)(this["fecha_hora_finalizacion"])); } }
@@ -381,6 +386,7 @@ namespace pelrero {
             internal prm_tipo_serieRow(DataRowBuilder rb) : base(rb) { }
 
             public int id_serie { get { return ((int)(this["id_serie"])); } }
+            public string glosa_serie { get { return ((string)(this["glosa_serie"])); } }
         }
 
         public partial class listaCollerasSerieRodeoDataTable : TypedTableBase<listaCollerasSerieRodeoRow> {
@@ -1207,6 +1213,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn codigoColumn { get { return this.Columns["codigo"]; } }
             public int Count { get { return this.Rows.Count; } }
 
             public getCaballoRow this[int index] { get { return ((getCaballoRow)(this.Rows[index])); } }
@@ -1249,6 +1256,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn codigoColumn { get { return this.Columns["codigo"]; } }
             public int Count { get { return this.Rows.Count; } }
 
             public listaCaballosRow this[int index] { get { return ((listaCaballosRow)(this.Rows[index])); } }
@@ -1372,6 +1380,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn id_rodeoColumn { get { return this.Columns["id_rodeo"]; } }
             public DataColumn numero_socioColumn { get { return this.Columns["numero_socio"]; } }
             public int Count { get { return this.Rows.Count; } }
 
@@ -1410,6 +1419,7 @@ namespace pelrero {
             public string codigo_caballo_sello_raza { get { return ((string)(this["codigo_caballo_sello_raza"])); } }
             public string nombre_completo_socio { get { return ((string)(this["nombre_completo_socio"])); } }
             public string numero_socio { get { return ((string)(this["numero_socio"])); } }
+            public string codigo_caballo { get { return ((string)(this["codigo_caballo"])); } }
         }
 
         public partial class getMovimientoRiendaDataTable : TypedTableBase<getMovimientoRiendaRow> {
@@ -1419,6 +1429,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn id_rodeoColumn { get { return this.Columns["id_rodeo"]; } }
             public int Count { get { return this.Rows.Count; } }
 
             public getMovimientoRiendaRow this[int index] { get { return ((getMovimientoRiendaRow)(this.Rows[index])); } }
@@ -1647,6 +1658,7 @@ namespace pelrero {
             internal listaCorredoresMovRiendaRow(DataRowBuilder rb) : base(rb) { }
 
             public int id_rodeo_mrienda_jinete { get { return ((int)(this["id_rodeo_mrienda_jinete"])); } }
+            public int id_jinete { get { return ((int)(this["id_jinete"])); } }
             public int orden { get { return ((int)(this["orden"])); } }
             public bool IsordenNull() { return this.IsNull("orden"); }
             public bool retirado { get { return ((bool)(this["retirado"])); } }
@@ -1832,6 +1844,7 @@ namespace pelrero {
                 this.InitClass();
             }
 
+            public DataColumn id_rodeoColumn { get { return this.Columns["id_rodeo"]; } }
             public int Count { get { return this.Rows.Count; } }
 
             public insertarRodeoRow this[int index] { get { return ((insertarRodeoRow)(this.Rows[index])); } }

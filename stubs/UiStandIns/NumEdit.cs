@@ -24,18 +24,19 @@ namespace CtrlLib
             base.OnKeyPress(e);
         }
 
-        /// <summary>True for a text that can still become a number within Min and Max.</summary>
+        /// <summary>
+        /// True for a text that can still become a number within Min and Max: typing moves a
+        /// positive number away from zero towards Max, a negative one towards Min.
+        /// </summary>
         private bool Aceptable(string texto)
         {
             if (texto == "-")
                 return Min < 0;
-            if (InputType == NumEditType.Integer)
-            {
-                long n;
-                return long.TryParse(texto, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out n) && n >= Min && n <= Max;
-            }
             double d;
-            return double.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out d) && d >= Min && d <= Max;
+            bool numero = InputType == NumEditType.Integer
+                ? double.TryParse(texto, NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out d)
+                : double.TryParse(texto, NumberStyles.Number, CultureInfo.CurrentCulture, out d);
+            return numero && (texto.StartsWith("-") ? d >= Min : d <= Max);
         }
     }
 }

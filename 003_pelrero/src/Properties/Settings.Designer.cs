@@ -146,5 +146,14 @@ namespace pelrero.Properties {
                 return ((string)(this["codigo_web"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool enviar_puntajes {
+            get {
+                return ((bool)(this["enviar_puntajes"]));
+            }
+        }
     }
 }
