@@ -1,11 +1,12 @@
 #!/bin/bash
 # Builds everything and runs all tests. Installs what a new machine lacks, starts MariaDB with a
-# new test database (pelrero_pruebas) and the stand-ins, runs the tests under Xvfb and stops what
-# it started.
+# new test database (pelrero_pruebas, or $PELRERO_BD_PRUEBAS) and the stand-ins, runs the tests
+# under Xvfb and stops what it started.
 set -e
 cd "$(dirname "$0")"
 stubs/services.sh install
 trap 'stubs/services.sh stop' EXIT
-stubs/services.sh start pelrero_pruebas -n
+export PELRERO_BD_PRUEBAS=${PELRERO_BD_PRUEBAS:-pelrero_pruebas}
+stubs/services.sh start $PELRERO_BD_PRUEBAS -n
 dotnet build pelrero.sln
 MONO_IOMAP=all xvfb-run -a dotnet test tests/PelreroTests.csproj --no-build

@@ -15,16 +15,10 @@ namespace PelreroTests
     /// <summary>004_Data's bulk loads and the SQL Server stand-in's rules, against pelrero_pruebas.</summary>
     public class DatosTests
     {
-        const string Cadena = "Data Source=127.0.0.1,1433;Initial Catalog=pelrero_pruebas;User ID=pelrero;Password=pelrero";
-        const string CadenaMala = "Data Source=127.0.0.1,1433;Initial Catalog=pelrero_pruebas;User ID=pelrero;Password=otra";
+        static readonly string Cadena = Prueba.Cadena;
+        static readonly string CadenaMala = Prueba.Cadena.Replace("Password=pelrero", "Password=otra");
 
-        static DataTable Consulta(string sql)
-        {
-            var tabla = new DataTable();
-            using (var cnn = new SqlConnection(Cadena))
-                new SqlDataAdapter(sql, cnn).Fill(tabla);
-            return tabla;
-        }
+        static DataTable Consulta(string sql) => Prueba.Consulta(sql);
 
         [Fact]
         public void InsCaballosNewFull_InsertaYActualizaPorCodigo_YConClaveMalaDaError20()
@@ -38,7 +32,7 @@ namespace PelreroTests
                 new NewCaballo { codigo = "CB-2", nombre = "Renovado", corral = "Los Quillayes", id_sexo = 3, UltimaModificacion = 5 },
             });
             Assert.Equal(0, dac.CodigoError);
-            var t = Consulta("SELECT codigo, nombre, criadero, propietario, id_sexo, corral, ente_registrador, origen_dato, ultima_modificacion FROM caballo ORDER BY codigo");
+            var t = Consulta("SELECT codigo, nombre, criadero, propietario, id_sexo, corral, ente_registrador, origen_dato, ultima_modificacion FROM caballo WHERE codigo LIKE 'CB-%' ORDER BY codigo");
             Assert.Equal(2, t.Rows.Count);
             Assert.Equal(new object[] { "CB-1", "Ñandú", "Santa Isabel", "José Pérez", 2, DBNull.Value, "FNR", "ws", 1700000000000L }, t.Rows[0].ItemArray);
             Assert.Equal(new object[] { "CB-2", "Renovado", DBNull.Value, DBNull.Value, 3, "Los Quillayes", DBNull.Value, DBNull.Value, 5L }, t.Rows[1].ItemArray);
@@ -64,7 +58,7 @@ namespace PelreroTests
             });
             Assert.Equal(0, dac.CodigoError);
             var t = Consulta("SELECT id_socio, rut, dv, nombre, apellido1, apellido2, id_club, id_sexo, numero_socio, tipo_corredor, " +
-                             "sancionado, ultima_modificacion, ente_registrador, origen_dato FROM socio ORDER BY id_socio");
+                             "sancionado, ultima_modificacion, ente_registrador, origen_dato FROM socio WHERE id_socio IN (10, 11) ORDER BY id_socio");
             Assert.Equal(2, t.Rows.Count);
             Assert.Equal(new object[] { 10, 12345678, "K", "Juan", "Muñoz", "Soto", 4, 1, "A-10", "P", 0, 99, "FNR", "ws" }, t.Rows[0].ItemArray);
             Assert.Equal(new object[] { 11, 7654321, "1", "Después", DBNull.Value, DBNull.Value, 5, 2, DBNull.Value, DBNull.Value, 0, 0, DBNull.Value, DBNull.Value },

@@ -581,14 +581,12 @@ namespace pelrero
             this.listaClubesAsociacionBindingSource.AllowNew = false;
             this.listaClubesAsociacionBindingSource.DataMember = "listaClubesAsociacion";
             this.listaClubesAsociacionBindingSource.DataSource = this.pelreroDataSet;
-            this.listaClubesAsociacionBindingSource.Sort = "glosa";
             // 
             // asociacionBindingSource
             // 
             this.asociacionBindingSource.AllowNew = false;
             this.asociacionBindingSource.DataMember = "asociacion";
             this.asociacionBindingSource.DataSource = this.pelreroDataSet;
-            this.asociacionBindingSource.Sort = "glosa";
             // 
             // asociacionTableAdapter
             // 
@@ -891,6 +889,10 @@ namespace pelrero
             ((System.ComponentModel.ISupportInitialize)(this.cmdSeleccionar)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.listaClubesAsociacionBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.asociacionBindingSource)).EndInit();
+            // Mono's BindingSource refuses a Sort while it is initializing, so the sorts are set once the
+            // binding sources are initialized.
+            this.listaClubesAsociacionBindingSource.Sort = "glosa";
+            this.asociacionBindingSource.Sort = "glosa";
             ((System.ComponentModel.ISupportInitialize)(this.cmdLimpiarClub)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmdLimpiarAsociacion)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.kryptonPanel1)).EndInit();

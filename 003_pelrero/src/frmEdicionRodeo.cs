@@ -274,7 +274,6 @@ namespace pelrero
             asociacionBindingSource.AllowNew = false;
             asociacionBindingSource.DataMember = "asociacion";
             asociacionBindingSource.DataSource = pelreroDataSet;
-            asociacionBindingSource.Sort = "glosa";
             // 
             // pelreroDataSet
             // 
@@ -297,7 +296,6 @@ namespace pelrero
             // 
             listaClubesAsociacionBindingSource.DataMember = "listaClubesAsociacion";
             listaClubesAsociacionBindingSource.DataSource = pelreroDataSet;
-            listaClubesAsociacionBindingSource.Sort = "glosa";
             // 
             // cmbTipoRodeo
             // 
@@ -316,7 +314,6 @@ namespace pelrero
             prm_tipo_rodeoBindingSource.AllowNew = false;
             prm_tipo_rodeoBindingSource.DataMember = "prm_tipo_rodeo";
             prm_tipo_rodeoBindingSource.DataSource = pelreroDataSet;
-            prm_tipo_rodeoBindingSource.Sort = "glosa";
             // 
             // dtpFechaTermino
             // 
@@ -465,6 +462,11 @@ namespace pelrero
             ((System.ComponentModel.ISupportInitialize)pelreroDataSet).EndInit();
             ((System.ComponentModel.ISupportInitialize)listaClubesAsociacionBindingSource).EndInit();
             ((System.ComponentModel.ISupportInitialize)prm_tipo_rodeoBindingSource).EndInit();
+            // Mono's BindingSource refuses a Sort while it is initializing, so the sorts are set once the
+            // binding sources are initialized.
+            asociacionBindingSource.Sort = "glosa";
+            listaClubesAsociacionBindingSource.Sort = "glosa";
+            prm_tipo_rodeoBindingSource.Sort = "glosa";
             ((System.ComponentModel.ISupportInitialize)cmdCancelar).EndInit();
             ((System.ComponentModel.ISupportInitialize)cmdRegistrar).EndInit();
             ((System.ComponentModel.ISupportInitialize)kryptonPanel1).EndInit();
