@@ -143,6 +143,26 @@ namespace PelreroTests
             return textos;
         }
 
+        /// <summary>
+        /// Runs the action, which opens a T modally (ShowDialog), and once the T shows, runs
+        /// enDialogo on it and closes it if it is still open.
+        /// </summary>
+        public static void Dialogo<T>(Action accion, Action<T> enDialogo) where T : Form
+        {
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                reloj.Stop();
+                try { enDialogo(dialogo); }
+                finally { if (!dialogo.IsDisposed && dialogo.Visible) dialogo.Close(); }
+            };
+            reloj.Start();
+            try { accion(); }
+            finally { reloj.Stop(); reloj.Dispose(); }
+        }
+
         /// <summary>The popups that are open now (ToolStripManager keeps every tool strip).</summary>
         public static List<PopupControl.Popup> Popups()
         {
