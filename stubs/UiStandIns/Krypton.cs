@@ -164,7 +164,7 @@ namespace ComponentFactory.Krypton.Toolkit
         }
     }
 
-    /// <summary>A panel with a heading strip on top, a footer strip and a content Panel between them.</summary>
+    /// <summary>A panel with a heading strip on top, a footer strip and a content Panel (initializable) between them.</summary>
     public class KryptonHeaderGroup : System.Windows.Forms.Panel, ISupportInitialize
     {
         private readonly Label encabezado = new Label { Dock = DockStyle.Top, Height = 24, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), BackColor = SystemColors.ActiveCaption };
@@ -172,7 +172,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public KryptonHeaderGroup()
         {
-            Panel = new System.Windows.Forms.Panel { Dock = DockStyle.Fill };
+            Panel = new KryptonSplitContainer.PanelDividido();
             Controls.Add(Panel);
             Controls.Add(pie);
             Controls.Add(encabezado);
@@ -180,7 +180,7 @@ namespace ComponentFactory.Krypton.Toolkit
             ValuesSecondary = new Encabezado(pie);
             StateNormal = new EstadoGrupo(Panel);
         }
-        public System.Windows.Forms.Panel Panel { get; }
+        public KryptonSplitContainer.PanelDividido Panel { get; }
         public Encabezado ValuesPrimary { get; }
         public Encabezado ValuesSecondary { get; }
         public EstadoGrupo StateNormal { get; }
