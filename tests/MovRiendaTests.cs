@@ -19,30 +19,6 @@ namespace PelreroTests
             BaseDePruebas();
         }
 
-        /// <summary>
-        /// Runs the action; each form of type T it opens (a modal dialog) is handed once to
-        /// manejar, which must close it. An exception in manejar closes the form and is rethrown.
-        /// </summary>
-        static void Dialogo<T>(Action accion, Action<T> manejar) where T : Form
-        {
-            var vistos = new HashSet<Form>();
-            Exception error = null;
-            var reloj = new Timer { Interval = 50 };
-            reloj.Tick += (s, e) =>
-            {
-                foreach (T f in Application.OpenForms.OfType<T>().ToArray())
-                {
-                    if (!f.Visible || !vistos.Add(f)) continue;
-                    try { manejar(f); }
-                    catch (Exception ex) { error = error ?? ex; f.Close(); }
-                }
-            };
-            reloj.Start();
-            try { accion(); }
-            finally { reloj.Stop(); reloj.Dispose(); }
-            if (error != null) throw new Exception("En " + typeof(T).Name, error);
-        }
-
         static void Clic(object ventana, string manejador) => Llamar(ventana, manejador, null, EventArgs.Empty);
 
         /// <summary>
