@@ -249,6 +249,7 @@ namespace pelrero
             ((ISupportInitialize)(this.pelreroDataSet)).BeginInit();
             this.kryptonPanel1.SuspendLayout();
             this.SuspendLayout();
+            this.kryptonPanel1.Size = new System.Drawing.Size(785, 444);
             this.pelreroDataSet.DataSetName = "pelreroDataSet";
             this.listaRodeosBindingSource.DataMember = "listaRodeos";
             this.listaRodeosBindingSource.DataSource = this.pelreroDataSet;

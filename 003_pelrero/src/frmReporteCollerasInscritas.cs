@@ -90,6 +90,7 @@ namespace pelrero
             ComponentFactory.Krypton.Toolkit.KryptonButton cmdCerrar = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             panel.SuspendLayout();
             this.SuspendLayout();
+            panel.Size = new Size(784, 545);
             panel.Dock = DockStyle.Fill;
             panel.StateNormal.Color1 = Color.White;
             this.lblTitulo.Location = new Point(12, 10);
