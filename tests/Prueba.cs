@@ -171,5 +171,46 @@ namespace PelreroTests
             Application.DoEvents();
             return ventana;
         }
+
+        /// <summary>
+        /// Runs the action; when it shows a form of type T (a modal dialog), runs enVentana on that
+        /// form once and then closes it if still open. What enVentana throws is thrown here.
+        /// </summary>
+        public static void Ventana<T>(Action accion, Action<T> enVentana) where T : Form
+        {
+            Exception error = null;
+            bool vista = false;
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<T>().FirstOrDefault(v => v.Visible);
+                if (f == null || vista) return;
+                vista = true;
+                reloj.Stop();
+                try { enVentana(f); } catch (Exception ex) { error = ex; }
+                if (!f.IsDisposed && f.Visible) f.Close();
+            };
+            reloj.Start();
+            try { accion(); }
+            finally { reloj.Stop(); reloj.Dispose(); }
+            if (error != null) throw new Exception(typeof(T).Name + ": " + error.Message, error);
+            if (!vista) throw new Exception(typeof(T).Name + " no se abrió");
+        }
+
+        /// <summary>Runs the action and answers the file dialog it opens with that path.</summary>
+        public static void Archivo(FileDialog dialogo, string ruta, Action accion)
+        {
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                if (!(Campo<Form>(dialogo, "form")?.Visible ?? false)) return;
+                reloj.Stop();
+                Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
+                Campo<Button>(dialogo, "openSaveButton").PerformClick();
+            };
+            reloj.Start();
+            try { accion(); }
+            finally { reloj.Stop(); reloj.Dispose(); }
+        }
     }
 }

@@ -35,6 +35,10 @@ namespace pelrero.xml
         /// while that serie is being imported.
         /// </summary>
         private string glosa_serie_actual = "";
+        /// <summary>
+        /// The id each rider of the file's colleras has in this database, by its id in the file.
+        /// </summary>
+        private Hashtable ids_jinetes = new Hashtable();
 
         public void addListener(IProgreso listener)
 		{
@@ -819,7 +823,7 @@ namespace pelrero.xml
                     }
                     else if (navX.Name == "jinete_mano")
                     {
-                        punt.jinete_mano = navX.ValueAsInt;
+                        punt.jinete_mano = (int)(ids_jinetes[navX.ValueAsInt] ?? navX.ValueAsInt);
                     }
                     else if (navX.Name == "puntaje_total")
                     {
@@ -1042,6 +1046,7 @@ namespace pelrero.xml
                         tipo_corredor = NavX.Value;
                     }
                 }
+                int id_jinete_xml = id_jinete;
                 pelreroDataSet.getSocioPorRutDataTable dt = new getSocioPorRutTableAdapter().GetData(rut_jinete_xml, dv_socio);
                 if (dt.Count == 0)
                 {
@@ -1059,6 +1064,7 @@ namespace pelrero.xml
                     pelreroDataSet.getSocioPorRutRow row = (pelreroDataSet.getSocioPorRutRow)dt.Rows[0];
                     id_jinete = row.id_socio;
                 }
+                ids_jinetes[id_jinete_xml] = id_jinete;
                 if (i == 1)
                 {
                     collera.jinete1 = id_jinete;
@@ -1220,6 +1226,7 @@ namespace pelrero.xml
 
                 //insertar jinetes si no existen...                
                 parseJinetes(navDoc, collera, id_rodeo_serie_collera_xml);
+                collera.jinete_mano = (int)(ids_jinetes[collera.jinete_mano] ?? collera.jinete_mano);
 
                 //insertar caballos si no existen...
                 parseCaballos(navDoc, collera, id_rodeo_serie_collera_xml);
@@ -1272,7 +1279,7 @@ namespace pelrero.xml
             string jurado = null;
             int? rut_jurado = null;
             string secretario = null;
-            int cantidad_sorteos = -1;
+            int? cantidad_sorteos = null;
             int total_series = 0;
             bool cerrada = false;
             // Defaults to true when the element is missing, unlike the other flags.
@@ -1286,13 +1293,12 @@ namespace pelrero.xml
             for (int i = 1; i <= total_series; i++)
             {
                 XPathNodeIterator byn = navDoc.Select("/rodeo/series/serie[" + i + "]/*");
+                dv_jurado = null; rut_jurado = null; premios_serie = null;
 
                 //verificar si existe serie dentro del rodeo
                 if (esTipoSerieRegistradaRodeo(navDoc, id_rodeo, i))
                 {
-                    // Gets the first serie's type for the message, which names the wrong type when
-                    // the duplicate is not the first serie.
-                    int id_serie_xml = getIdTipoSerie(navDoc);
+                    int id_serie_xml = navDoc.SelectSingleNode("/rodeo/series/serie[" + i + "]/id_serie").ValueAsInt;
                     string glosaTipoSerie = (string)q.getGlosaTipoSerie(id_serie_xml);
                     throw new PelreroException("Ya existe una serie " + glosaTipoSerie + " registrada.", PelreroException.PelreroNivelAlerta.EXCLAMACION);
                 }
@@ -1348,7 +1354,7 @@ namespace pelrero.xml
                         secretario = navX.Value;
                     } else if (navX.Name == "sorteos")
                     {
-                        cantidad_sorteos = navX.ValueAsInt;
+                        cantidad_sorteos = navX.IsEmptyElement ? (int?)null : navX.ValueAsInt;
                     } else if (navX.Name == "premios_serie")
                     {
                         if (!navX.IsEmptyElement)
