@@ -4,6 +4,7 @@
 # When the program closes, what this script started is stopped.
 set -e
 cd "$(dirname "$0")"
+export PATH="$(pwd)/stubs/Excel:$PATH"   # excel.exe: the Excel stand-in
 stubs/services.sh install
 trap 'stubs/services.sh stop' EXIT
 stubs/services.sh start

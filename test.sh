@@ -4,6 +4,7 @@
 # under Xvfb and stops what it started.
 set -e
 cd "$(dirname "$0")"
+export PATH="$(pwd)/stubs/Excel:$PATH"   # excel.exe: the Excel stand-in
 stubs/services.sh install
 trap 'stubs/services.sh stop' EXIT
 export PELRERO_BD_PRUEBAS=${PELRERO_BD_PRUEBAS:-pelrero_pruebas}

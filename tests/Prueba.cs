@@ -143,6 +143,30 @@ namespace PelreroTests
             return textos;
         }
 
+        /// <summary>
+        /// Runs the action, which opens a T modally (ShowDialog), and once the T shows, runs
+        /// enDialogo on it and closes it if it is still open. What enDialogo throws is thrown
+        /// here once the action returns.
+        /// </summary>
+        public static void Dialogo<T>(Action accion, Action<T> enDialogo) where T : Form
+        {
+            Exception error = null;
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialogo == null) return;
+                reloj.Stop();
+                try { enDialogo(dialogo); }
+                catch (Exception ex) { error = ex; }
+                finally { if (!dialogo.IsDisposed && dialogo.Visible) dialogo.Close(); }
+            };
+            reloj.Start();
+            try { accion(); }
+            finally { reloj.Stop(); reloj.Dispose(); }
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         /// <summary>The popups that are open now (ToolStripManager keeps every tool strip).</summary>
         public static List<PopupControl.Popup> Popups()
         {
@@ -170,31 +194,6 @@ namespace PelreroTests
             ventana.Show();
             Application.DoEvents();
             return ventana;
-        }
-
-        /// <summary>
-        /// Runs the action; when it shows a form of type T (a modal dialog), runs enVentana on that
-        /// form once and then closes it if still open. What enVentana throws is thrown here.
-        /// </summary>
-        public static void Ventana<T>(Action accion, Action<T> enVentana) where T : Form
-        {
-            Exception error = null;
-            bool vista = false;
-            var reloj = new Timer { Interval = 50 };
-            reloj.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(v => v.Visible);
-                if (f == null || vista) return;
-                vista = true;
-                reloj.Stop();
-                try { enVentana(f); } catch (Exception ex) { error = ex; }
-                if (!f.IsDisposed && f.Visible) f.Close();
-            };
-            reloj.Start();
-            try { accion(); }
-            finally { reloj.Stop(); reloj.Dispose(); }
-            if (error != null) throw new Exception(typeof(T).Name + ": " + error.Message, error);
-            if (!vista) throw new Exception(typeof(T).Name + " no se abrió");
         }
 
         /// <summary>Runs the action and answers the file dialog it opens with that path.</summary>

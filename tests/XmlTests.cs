@@ -53,19 +53,17 @@ namespace PelreroTests
 
         static string Filas(string sql) => string.Join("\n", Consulta(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
 
-        /// <summary>Runs a handler of frmListaSeries on the rodeo, with this file for its file dialog; the messages it shows.</summary>
+        /// <summary>Runs a handler of the rodeo's page, opened from the main window, with this file for its file dialog; the messages it shows.</summary>
         static string[] EnListaSeries(int id_rodeo, string handler, string archivo)
         {
-            var lista = new frmListaSeries();
-            lista.setIdRodeo(id_rodeo);
-            Abrir(lista);
-            try
+            string[] textos = null;
+            ListaSeriesTests.EnRodeo(id_rodeo, lista =>
             {
                 FileDialog dialogo = handler == "cmdExportarSerie_Click" ? (FileDialog)Campo<SaveFileDialog>(lista, "saveFileDialog1")
                     : Campo<OpenFileDialog>(lista, "openFileDialog1");
-                return Mensajes(() => Archivo(dialogo, archivo, () => Llamar(lista, handler, null, EventArgs.Empty))).ToArray();
-            }
-            finally { lista.Close(); lista.Dispose(); }
+                textos = Mensajes(() => Archivo(dialogo, archivo, () => Llamar(lista, handler, null, EventArgs.Empty))).ToArray();
+            });
+            return textos;
         }
 
         [Fact]

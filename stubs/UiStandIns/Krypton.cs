@@ -172,7 +172,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public KryptonHeaderGroup()
         {
-            Panel = new System.Windows.Forms.Panel { Dock = DockStyle.Fill };
+            Panel = new KryptonSplitContainer.PanelDividido();
             Controls.Add(Panel);
             Controls.Add(pie);
             Controls.Add(encabezado);
@@ -180,7 +180,7 @@ namespace ComponentFactory.Krypton.Toolkit
             ValuesSecondary = new Encabezado(pie);
             StateNormal = new EstadoGrupo(Panel);
         }
-        public System.Windows.Forms.Panel Panel { get; }
+        public KryptonSplitContainer.PanelDividido Panel { get; }
         public Encabezado ValuesPrimary { get; }
         public Encabezado ValuesSecondary { get; }
         public EstadoGrupo StateNormal { get; }
