@@ -143,6 +143,8 @@ namespace PelreroTests
             var principal = Abrir(new frmPrincipal());
             try
             {
+                // The buttons are where the user sees them, beside the list of rodeos.
+                Assert.True(principal.ClientRectangle.Contains(Campo<Control>(principal, "cmdImportarRodeo").Bounds));
                 var rodeos = Campo<BindingSource>(principal, "listaRodeosBindingSource");
                 rodeos.Position = rodeos.Find("id_rodeo", rodeo);
                 Assert.Equal(new[] { "Rodeo exportado exitosamente." }, Mensajes(() => Archivo(Campo<SaveFileDialog>(principal, "saveFileDialog1"),
