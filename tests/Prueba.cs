@@ -144,27 +144,29 @@ namespace PelreroTests
         }
 
         /// <summary>
-        /// Runs the action, which opens a T modally (ShowDialog), and once the T shows, runs
-        /// enDialogo on it and closes it if it is still open. What enDialogo throws is thrown
-        /// here once the action returns.
+        /// Runs the action; each form of type T it opens (a modal dialog) is handed once to
+        /// manejar, then closed if still open. An exception in manejar closes the form and is
+        /// rethrown.
         /// </summary>
-        public static void Dialogo<T>(Action accion, Action<T> enDialogo) where T : Form
+        public static void Dialogo<T>(Action accion, Action<T> manejar) where T : Form
         {
+            var vistos = new HashSet<Form>();
             Exception error = null;
             var reloj = new Timer { Interval = 50 };
             reloj.Tick += (s, e) =>
             {
-                var dialogo = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialogo == null) return;
-                reloj.Stop();
-                try { enDialogo(dialogo); }
-                catch (Exception ex) { error = ex; }
-                finally { if (!dialogo.IsDisposed && dialogo.Visible) dialogo.Close(); }
+                foreach (T f in Application.OpenForms.OfType<T>().ToArray())
+                {
+                    if (!f.Visible || !vistos.Add(f)) continue;
+                    try { manejar(f); }
+                    catch (Exception ex) { error = error ?? ex; }
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                }
             };
             reloj.Start();
             try { accion(); }
             finally { reloj.Stop(); reloj.Dispose(); }
-            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            if (error != null) throw new Exception("En " + typeof(T).Name, error);
         }
 
         /// <summary>The popups that are open now (ToolStripManager keeps every tool strip).</summary>

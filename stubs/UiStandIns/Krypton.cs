@@ -164,7 +164,7 @@ namespace ComponentFactory.Krypton.Toolkit
         }
     }
 
-    /// <summary>A panel with a heading strip on top, a footer strip and a content Panel between them.</summary>
+    /// <summary>A panel with a heading strip on top, a footer strip and a content Panel (initializable) between them.</summary>
     public class KryptonHeaderGroup : System.Windows.Forms.Panel, ISupportInitialize
     {
         private readonly Label encabezado = new Label { Dock = DockStyle.Top, Height = 24, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), BackColor = SystemColors.ActiveCaption };
