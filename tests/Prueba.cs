@@ -197,5 +197,21 @@ namespace PelreroTests
             Application.DoEvents();
             return ventana;
         }
+
+        /// <summary>Runs the action and answers the file dialog it opens with that path.</summary>
+        public static void Archivo(FileDialog dialogo, string ruta, Action accion)
+        {
+            var reloj = new Timer { Interval = 50 };
+            reloj.Tick += (s, e) =>
+            {
+                if (!(Campo<Form>(dialogo, "form")?.Visible ?? false)) return;
+                reloj.Stop();
+                Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
+                Campo<Button>(dialogo, "openSaveButton").PerformClick();
+            };
+            reloj.Start();
+            try { accion(); }
+            finally { reloj.Stop(); reloj.Dispose(); }
+        }
     }
 }
