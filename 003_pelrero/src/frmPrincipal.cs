@@ -272,8 +272,6 @@ namespace pelrero
             columna("Club", "Club", 130, null);
             columna("fecha_inicio", "Inicio", 85, "dd/MM/yyyy");
             columna("fecha_termino", "Término", 85, "dd/MM/yyyy");
-            // The panel has its final size before its controls are anchored in it.
-            this.kryptonPanel1.Size = new System.Drawing.Size(785, 444);
             this.kryptonPanel1.Controls.Add(this.listaRodeosDataGridView);
             this.kryptonPanel1.Dock = DockStyle.Fill;
             this.kryptonPanel1.StateNormal.Color1 = System.Drawing.Color.White;
