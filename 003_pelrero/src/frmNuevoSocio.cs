@@ -135,7 +135,6 @@ namespace pelrero
             this.pelreroDataSet.DataSetName = "pelreroDataSet";
             this.listaClubesAsociacionBindingSource.DataMember = "listaClubesAsociacion";
             this.listaClubesAsociacionBindingSource.DataSource = this.pelreroDataSet;
-            this.listaClubesAsociacionBindingSource.Sort = "glosa";
             this.txtRut = campo("RUT:", 0, new TextBox(), 90);
             this.txtDv = new TextBox();
             this.txtDv.Location = new Point(230, 12);
@@ -185,6 +184,7 @@ namespace pelrero
             ((ISupportInitialize)(this.kryptonPanel1)).EndInit();
             ((ISupportInitialize)(this.listaClubesAsociacionBindingSource)).EndInit();
             ((ISupportInitialize)(this.pelreroDataSet)).EndInit();
+            this.listaClubesAsociacionBindingSource.Sort = "glosa";
             this.kryptonPanel1.ResumeLayout(false);
             this.kryptonPanel1.PerformLayout();
             this.ResumeLayout(false);

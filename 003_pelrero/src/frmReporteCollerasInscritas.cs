@@ -63,6 +63,7 @@ namespace pelrero
                     this.dgColleras.Columns.Add(c);
                 }
                 this.dgColleras.DataSource = colleras;
+                this.dgColleras.AutoResizeColumns();
             }
             catch (Exception ex)
             {
@@ -91,6 +92,8 @@ namespace pelrero
             panel.SuspendLayout();
             this.SuspendLayout();
             panel.Dock = DockStyle.Fill;
+            // The anchors of the grid and the button are taken from the panel's size, so it starts at the form's.
+            panel.Size = new Size(784, 545);
             panel.StateNormal.Color1 = Color.White;
             this.lblTitulo.Location = new Point(12, 10);
             this.lblTitulo.StateNormal.ShortText.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold);

@@ -71,6 +71,20 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonLabel : Label, ISupportInitialize
     {
         public KryptonLabel() { AutoSize = true; Values = new ValoresTexto(this); StateNormal = new TextoCorto(this); }
+
+        /// <summary>Mono's Binding leaves its FormatString (and FormattingEnabled) unused: the label applies it, as .NET's Binding does.</summary>
+        protected override void OnBindingContextChanged(System.EventArgs e)
+        {
+            foreach (Binding b in DataBindings) { b.Format -= Formatear; b.Format += Formatear; }
+            base.OnBindingContextChanged(e);
+        }
+
+        private static void Formatear(object sender, ConvertEventArgs e)
+        {
+            Binding b = (Binding)sender;
+            if (!string.IsNullOrEmpty(b.FormatString) && e.Value is System.IFormattable f && e.DesiredType == typeof(string))
+                e.Value = f.ToString(b.FormatString, b.FormatInfo);
+        }
         public ValoresTexto Values { get; }
         public TextoCorto StateNormal { get; }
         public KryptonPalette Palette { get; set; }
@@ -164,7 +178,7 @@ namespace ComponentFactory.Krypton.Toolkit
         }
     }
 
-    /// <summary>A panel with a heading strip on top, a footer strip and a content Panel between them.</summary>
+    /// <summary>A panel with a heading strip on top, a footer strip and a content Panel (initializable) between them.</summary>
     public class KryptonHeaderGroup : System.Windows.Forms.Panel, ISupportInitialize
     {
         private readonly Label encabezado = new Label { Dock = DockStyle.Top, Height = 24, ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft, Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold), BackColor = SystemColors.ActiveCaption };
@@ -172,7 +186,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public KryptonHeaderGroup()
         {
-            Panel = new System.Windows.Forms.Panel { Dock = DockStyle.Fill };
+            Panel = new KryptonSplitContainer.PanelDividido();
             Controls.Add(Panel);
             Controls.Add(pie);
             Controls.Add(encabezado);
@@ -180,12 +194,22 @@ namespace ComponentFactory.Krypton.Toolkit
             ValuesSecondary = new Encabezado(pie);
             StateNormal = new EstadoGrupo(Panel);
         }
-        public System.Windows.Forms.Panel Panel { get; }
+        public KryptonSplitContainer.PanelDividido Panel { get; }
         public Encabezado ValuesPrimary { get; }
         public Encabezado ValuesSecondary { get; }
         public EstadoGrupo StateNormal { get; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>
+        /// Sizes the content Panel at once, as the toolkit does, so that its children take their
+        /// anchors from its real size and not from a default one.
+        /// </summary>
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (Panel != null) Panel.Size = new Size(Width, System.Math.Max(0, Height - encabezado.Height - pie.Height));
+        }
 
         public class Encabezado
         {
