@@ -93,8 +93,6 @@ namespace pelrero
             this.SuspendLayout();
             panel.Size = new Size(784, 545);
             panel.Dock = DockStyle.Fill;
-            // The anchors of the grid and the button are taken from the panel's size, so it starts at the form's.
-            panel.Size = new Size(784, 545);
             panel.StateNormal.Color1 = Color.White;
             this.lblTitulo.Location = new Point(12, 10);
             this.lblTitulo.StateNormal.ShortText.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold);
