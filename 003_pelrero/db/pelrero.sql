@@ -693,16 +693,21 @@ CREATE PROCEDURE getPuntajeAnimal(IN p_id_rodeo_serie_collera INT, IN p_animal_c
   SELECT id_rodeo_serie_collera_animal FROM rodeo_serie_collera_animal
   WHERE id_rodeo_serie_collera = p_id_rodeo_serie_collera AND animal_corrido = p_animal_corrido //
 
+-- The first score of a series that has no start time starts it now.
 CREATE PROCEDURE rodeo_serie_collera_animal_Insert(IN p_id_rodeo_serie_collera INT, IN p_animal_corrido VARCHAR(1), IN p_jinete_mano INT,
   IN p_puntaje_total INT, IN p_punt_apinadero INT, IN p_punt_carrera1 INT, IN p_punt_carrera2 INT, IN p_punt_carrera3 INT,
   IN p_punt_atajada1 INT, IN p_punt_atajada2 INT, IN p_punt_atajada3 INT, IN p_punt_carrera4 INT, IN p_punt_apinadero1 INT,
   IN p_punt_apinadero2 INT, IN p_punt_apinadero3 INT)
+BEGIN
   INSERT INTO rodeo_serie_collera_animal (id_rodeo_serie_collera, animal_corrido, jinete_mano, puntaje_total, punt_apinadero,
     punt_carrera1, punt_carrera2, punt_carrera3, punt_atajada1, punt_atajada2, punt_atajada3, punt_carrera4, punt_apinadero1,
     punt_apinadero2, punt_apinadero3)
   VALUES (p_id_rodeo_serie_collera, p_animal_corrido, p_jinete_mano, p_puntaje_total, p_punt_apinadero, p_punt_carrera1,
     p_punt_carrera2, p_punt_carrera3, p_punt_atajada1, p_punt_atajada2, p_punt_atajada3, p_punt_carrera4, p_punt_apinadero1,
-    p_punt_apinadero2, p_punt_apinadero3) //
+    p_punt_apinadero2, p_punt_apinadero3);
+  UPDATE rodeo_serie s JOIN rodeo_serie_collera c ON c.id_rodeo_serie = s.id_rodeo_serie SET s.fecha_hora_inicio = NOW()
+  WHERE c.id_rodeo_serie_collera = p_id_rodeo_serie_collera AND s.fecha_hora_inicio IS NULL;
+END //
 
 CREATE PROCEDURE actualizarPuntajeAnimal(IN p_id_rodeo_serie_collera_animal INT, IN p_animal_corrido VARCHAR(1), IN p_jinete_mano INT,
   IN p_puntaje_total INT, IN p_puntaje_apinadero INT, IN p_puntaje_carrera1 INT, IN p_puntaje_carrera2 INT, IN p_puntaje_carrera3 INT,

@@ -506,6 +506,8 @@ namespace pelrero.Controles {
                     if (puntaje_animal == null) {
                         puntaje_animal = new pelrero.rodeo.PuntajeColleraAnimal();
                         copiarInfoCollera(puntaje_collera, puntaje_animal);
+                        puntaje_animal.id_jinete1 = puntaje_collera.id_jinete1; puntaje_animal.id_jinete2 = puntaje_collera.id_jinete2;
+                        puntaje_animal.cod_caballo1 = puntaje_collera.cod_caballo1; puntaje_animal.cod_caballo2 = puntaje_collera.cod_caballo2;
                         puntaje_animal.puntaje_acumulado = puntaje_collera.puntaje_acumulado;
                         puntaje_animal.animal_corrido = animal_a_correr;
                         puntaje_animal.jinete_mano = puntaje_collera.jinete_mano == puntaje_collera.id_jinete1 ? puntaje_collera.id_jinete2 : puntaje_collera.id_jinete1;
@@ -758,6 +760,9 @@ namespace pelrero.Controles {
                 retValue.puntaje_carrera4 = null;
             else
                 retValue.puntaje_carrera4 = puntaje_animal.punt_carrera4;
+            retValue.puntaje_apinadero1 = puntaje_animal.Ispunt_apinadero1Null() ? (int?)null : puntaje_animal.punt_apinadero1;
+            retValue.puntaje_apinadero2 = puntaje_animal.Ispunt_apinadero2Null() ? (int?)null : puntaje_animal.punt_apinadero2;
+            retValue.puntaje_apinadero3 = puntaje_animal.Ispunt_apinadero3Null() ? (int?)null : puntaje_animal.punt_apinadero3;
 
 
             retValue.id_rodeo_serie_collera_animal = puntaje_animal.id_rodeo_serie_collera_animal;
@@ -1569,8 +1574,8 @@ namespace pelrero.Controles {
             puntaje.cod_caballo1 = (string)dgv_row.Row.ItemArray[cod_caballo1];
             puntaje.cod_caballo2 = (string)dgv_row.Row.ItemArray[cod_caballo2];
             puntaje.fila_collera = fila;
-            int id_jinete1 = (int)dgv_row.Row.ItemArray[id_socio1];
-            int id_jinete2 = (int)dgv_row.Row.ItemArray[id_socio2];
+            int id_jinete1 = puntaje.id_jinete1 = (int)dgv_row.Row.ItemArray[id_socio1];
+            int id_jinete2 = puntaje.id_jinete2 = (int)dgv_row.Row.ItemArray[id_socio2];
             int jinetemano = (int)dgv_row.Row.ItemArray[jinete_mano];
             if (dgvrow.Cells[col].OwningColumn.Name == colAnimal1.Name) {
                 puntaje.animal_corrido = pelrero.rodeo.PrimerAnimal.getInstancia();
