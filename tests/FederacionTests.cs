@@ -171,7 +171,7 @@ namespace PelreroTests
         }
 
         // The built stand-in (stubs/Federacion/bin/{Release,Debug}/net10.0, the newer) on a free port.
-        sealed class Federacion : IDisposable
+        internal sealed class Federacion : IDisposable
         {
             public readonly string Url;
             readonly string datos = Path.GetTempFileName();

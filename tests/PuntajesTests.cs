@@ -163,12 +163,11 @@ namespace PelreroTests
         {
             var ajustes = pelrero.Properties.Settings.Default;
             string url = ajustes.Pelrero_wsPuntajes_PuntajesRodeoWebServices;
-            var tipo = typeof(FederacionTests).GetNestedType("Federacion", BindingFlags.NonPublic);
-            using (var fed = (IDisposable)Activator.CreateInstance(tipo, true))
+            using (var fed = new FederacionTests.Federacion())
             {
                 try
                 {
-                    ajustes["Pelrero_wsPuntajes_PuntajesRodeoWebServices"] = Campo<string>(fed, "Url") + "/rodeo/app/puntajes.php";
+                    ajustes["Pelrero_wsPuntajes_PuntajesRodeoWebServices"] = fed.Url + "/rodeo/app/puntajes.php";
                     ajustes["enviar_puntajes"] = true;
                     using (var f = Formulario())
                     {
@@ -181,7 +180,7 @@ namespace PelreroTests
                     }
                     JArray recibidos = null;
                     for (int i = 0; i < 300 && (recibidos?.Count ?? 0) < 5; i++, Thread.Sleep(100))
-                        recibidos = (JArray)((JObject)Llamar(fed, "Leer"))["puntajes"];
+                        recibidos = (JArray)fed.Leer()["puntajes"];
                     Assert.Equal(5, recibidos.Count);
                     string collera = Texto("SELECT id_socio1, cod_caballo1, id_socio2, cod_caballo2 FROM rodeo_serie_collera WHERE id_rodeo_serie_collera = " + colleras[0]);
                     Assert.Equal(new[] { "1 " + collera + " 4 -1 3 3 9011 901 7", "2 " + collera + " NULL NULL 2 5 9011 901 7" },
