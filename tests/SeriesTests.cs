@@ -459,9 +459,8 @@ namespace PelreroTests
                 Llamar(v, "listaCollerasSerieRodeoDataGridView_CellClick", null, new DataGridViewCellEventArgs(col, Seleccionar(v, c)));
                 Assert.Empty(Popups());
             }));
-            Assert.Equal(new[] { "Debe ingresar valores mayores a 0.",
-                "El valor ingresado para el orden de la collera es mayor al número de colleras inscritas en la serie.",
-                "No puedes mover una collera al primer orden de la serie.", "No puedes modificar el orden de la primera collera de la serie." }, textos);
+            // 0 and 5 lie outside the popup's limits (1 to the 4 colleras): nothing reaches the series.
+            Assert.Equal(new[] { "No puedes mover una collera al primer orden de la serie.", "No puedes modificar el orden de la primera collera de la serie." }, textos);
             Assert.Equal(4, ColleraGuardada(b)["orden"]);
         }
 

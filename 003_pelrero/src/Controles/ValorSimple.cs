@@ -10,6 +10,9 @@ namespace pelrero.Controles
     /// </summary>
     public partial class ValorSimple : UserControl
     {
+        private int _valor_minimo = int.MinValue;
+        private int _valor_maximo = int.MaxValue;
+
         public ValorSimple()
         {
             InitializeComponent();
@@ -17,12 +20,12 @@ namespace pelrero.Controles
 
         public int valor_minimo
         {
-            set { txtValor.Min = value; }
+            set { _valor_minimo = value; txtValor.Min = value; }
         }
 
         public int valor_maximo
         {
-            set { txtValor.Max = value; }
+            set { _valor_maximo = value; txtValor.Max = value; }
         }
 
         public void setValor(int? valor)
@@ -31,13 +34,12 @@ namespace pelrero.Controles
         }
 
         /// <summary>
-        /// El valor ingresado, o null si no hay uno. Los limites los cuida la caja al escribir; quien
-        /// abrio el popup valida el valor con sus propios mensajes.
+        /// El valor ingresado, o null si no hay uno o esta fuera de los limites.
         /// </summary>
         public int? getValor()
         {
             int valor;
-            if (!int.TryParse(txtValor.Text, out valor))
+            if (!int.TryParse(txtValor.Text, out valor) || valor < _valor_minimo || valor > _valor_maximo)
             {
                 return null;
             }
