@@ -209,6 +209,9 @@ namespace PelreroTests
                 Campo<ComboBox>(dialogo, "fileNameComboBox").Text = ruta;
                 Campo<Button>(dialogo, "openSaveButton").PerformClick();
             };
+            // Mono's dialog opens in the last folder it used (~/.mono/mwf_config), and hangs when that
+            // folder is gone: it opens in the file's folder.
+            dialogo.InitialDirectory = System.IO.Path.GetDirectoryName(ruta);
             reloj.Start();
             try { accion(); }
             finally { reloj.Stop(); reloj.Dispose(); }
