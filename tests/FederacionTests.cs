@@ -190,8 +190,9 @@ namespace PelreroTests
                 libre.Stop();
                 Url = "http://127.0.0.1:" + puerto;
                 proceso = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --puerto {puerto} --datos \"{datos}\"")
-                    { UseShellExecute = false, RedirectStandardOutput = true });
+                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
                 proceso.BeginOutputReadLine();
+                proceso.BeginErrorReadLine();
                 for (int i = 0; ; i++)
                 {
                     try { using (new TcpClient("127.0.0.1", puerto)) break; }

@@ -33,7 +33,10 @@ namespace Federacion
             Console.WriteLine($"Federacion (stand-in) en http://127.0.0.1:{puerto}/, datos {archivo}");
             while (true)
             {
-                var ctx = oyente.GetContext();
+                HttpListenerContext ctx;
+                // A client that closes before sending its request (a port probe) is no request.
+                try { ctx = oyente.GetContext(); }
+                catch (Exception ex) { Console.Error.WriteLine(ex.Message); continue; }
                 try { Atender(ctx); }
                 catch (Exception ex) { Console.Error.WriteLine(ex); try { Responder(ctx, 500, "text/plain", ex.Message); } catch { } }
             }
