@@ -63,7 +63,11 @@ start)
   ;;
 stop)
   for s in sqlserver federacion; do
-    if [ -f "$ESTADO/$s.pid" ]; then kill "$(cat "$ESTADO/$s.pid")" 2>/dev/null || true; rm -f "$ESTADO/$s.pid"; fi
+    if [ -f "$ESTADO/$s.pid" ]; then
+      pid=$(cat "$ESTADO/$s.pid"); kill $pid 2>/dev/null || true
+      while kill -0 $pid 2>/dev/null; do sleep 0.1; done   # its port is free again for the next start
+      rm -f "$ESTADO/$s.pid"
+    fi
   done
   if [ -f "$ESTADO/mariadb.iniciada" ]; then mysqladmin shutdown 2>/dev/null || true; rm -f "$ESTADO/mariadb.iniciada"; fi
   ;;
