@@ -548,24 +548,35 @@ CREATE PROCEDURE getNumCollerasClasificantes(IN p_id_rodeo_serie INT)
 -- ---------------------------------------------------------------------------------------------
 -- Colleras
 -- ---------------------------------------------------------------------------------------------
-CREATE PROCEDURE listaCollerasSerieRodeo(IN p_id_rodeo_serie INT)
-  SELECT c.id_rodeo_serie_collera, c.id_rodeo_serie_collera AS id_rodeo_serie_collera1, c.orden, c.retirada, c.extra_campeones,
-         c.id_socio1, c.id_socio2, c.cod_caballo1, c.cod_caballo2, c.puntaje_deportivo, c.invitada, c.jinete_mano,
-         c.clasificado_id_serie, c.corral_criadero, c.corre_por_premios, c.corrio_ultimo_animal,
-         s1.rut AS num_rut1, s2.rut AS num_rut2, s1.dv AS dv1, s2.dv AS dv2,
+-- What the lists of a series show of each collera: its riders, horses, clubs and asociaciones, and
+-- its score in each animal.
+CREATE VIEW collera_datos AS
+  SELECT c.*, s1.rut AS num_rut1, s2.rut AS num_rut2, s1.dv AS dv1, s2.dv AS dv2,
          k1.nombre AS nombre_animal1, k2.nombre AS nombre_animal2, k1.id_sexo AS id_sexo1, k2.id_sexo AS id_sexo2,
          k1.criadero AS criadero_animal1, k2.criadero AS criadero_animal2, k1.propietario AS propietario_animal1,
          k2.propietario AS propietario_animal2, k1.corral AS corral_animal1, k2.corral AS corral_animal2,
          CONCAT_WS(' / ', a1.glosa, a2.glosa) AS nombre_asociaciones, CONCAT_WS(' / ', c1.glosa, c2.glosa) AS nombre_clubes,
          CONCAT_WS(' / ', s1.numero_socio, s2.numero_socio) AS numero_socios,
-         CONCAT(nombre_socio(c.id_socio1), ' / ', nombre_socio(c.id_socio2), IFNULL(CONCAT(' (', c.corral_criadero, ')'), '')) AS jinetes_corral,
-         CONCAT(c.cod_caballo1, ' / ', c.cod_caballo2) AS cod_animales, CONCAT_WS(' / ', k1.nombre, k2.nombre) AS nombre_animales
+         nombre_socio(c.id_socio1) AS nombre_jinete1, nombre_socio(c.id_socio2) AS nombre_jinete2,
+         CONCAT(nombre_socio(c.id_socio1), ' / ', nombre_socio(c.id_socio2)) AS nombre_jinetes,
+         CONCAT(c.cod_caballo1, ' / ', c.cod_caballo2) AS cod_animales, CONCAT_WS(' / ', k1.nombre, k2.nombre) AS nombre_animales,
+         puntaje_animal(c.id_rodeo_serie_collera, '1') AS `Primer Animal`, puntaje_animal(c.id_rodeo_serie_collera, '2') AS `Segundo Animal`,
+         puntaje_animal(c.id_rodeo_serie_collera, '3') AS `Tercer Animal`, puntaje_animal(c.id_rodeo_serie_collera, '4') AS `Cuarto Animal`,
+         puntaje_animal(c.id_rodeo_serie_collera, 'E') AS Empate
   FROM rodeo_serie_collera c
   JOIN socio s1 ON s1.id_socio = c.id_socio1 JOIN socio s2 ON s2.id_socio = c.id_socio2
   LEFT JOIN caballo k1 ON k1.codigo = c.cod_caballo1 LEFT JOIN caballo k2 ON k2.codigo = c.cod_caballo2
   LEFT JOIN club c1 ON c1.id_club = s1.id_club LEFT JOIN club c2 ON c2.id_club = s2.id_club
-  LEFT JOIN asociacion a1 ON a1.id_asociacion = c1.id_asociacion LEFT JOIN asociacion a2 ON a2.id_asociacion = c2.id_asociacion
-  WHERE c.id_rodeo_serie = p_id_rodeo_serie ORDER BY c.orden, c.id_rodeo_serie_collera //
+  LEFT JOIN asociacion a1 ON a1.id_asociacion = c1.id_asociacion LEFT JOIN asociacion a2 ON a2.id_asociacion = c2.id_asociacion //
+
+CREATE PROCEDURE listaCollerasSerieRodeo(IN p_id_rodeo_serie INT)
+  SELECT id_rodeo_serie_collera, id_rodeo_serie_collera AS id_rodeo_serie_collera1, orden, retirada, extra_campeones,
+         id_socio1, id_socio2, cod_caballo1, cod_caballo2, puntaje_deportivo, invitada, jinete_mano,
+         clasificado_id_serie, corral_criadero, corre_por_premios, corrio_ultimo_animal, num_rut1, num_rut2, dv1, dv2,
+         nombre_animal1, nombre_animal2, id_sexo1, id_sexo2, criadero_animal1, criadero_animal2, propietario_animal1,
+         propietario_animal2, corral_animal1, corral_animal2, nombre_asociaciones, nombre_clubes, numero_socios,
+         CONCAT(nombre_jinetes, IFNULL(CONCAT(' (', corral_criadero, ')'), '')) AS jinetes_corral, cod_animales, nombre_animales
+  FROM collera_datos WHERE id_rodeo_serie = p_id_rodeo_serie ORDER BY orden, id_rodeo_serie_collera //
 
 CREATE PROCEDURE getCollera(IN p_id_rodeo_serie INT, IN p_id_rodeo_serie_collera INT)
   SELECT c.id_rodeo_serie_collera, s1.rut AS num_rut1, s2.rut AS num_rut2, s1.dv AS dv1, s2.dv AS dv2, c.cod_caballo1, c.cod_caballo2,
@@ -648,38 +659,22 @@ CREATE PROCEDURE listaCorralesCriaderos()
 -- Scores
 -- ---------------------------------------------------------------------------------------------
 CREATE PROCEDURE listaResultadosSerie(IN p_id_rodeo_serie INT)
-  SELECT c.id_rodeo_serie_collera, c.orden, c.retirada, c.corre_por_premios, c.invitada, c.cod_caballo1, c.cod_caballo2,
-         c.jinete_mano, c.id_socio1, c.id_socio2, nombre_socio(c.id_socio1) AS nombre_jinete1, nombre_socio(c.id_socio2) AS nombre_jinete2,
-         CONCAT_WS(' / ', a1.glosa, a2.glosa) AS nombre_asociaciones, CONCAT_WS(' / ', c1.glosa, c2.glosa) AS nombre_clubes,
-         c.corral_criadero, CONCAT(nombre_socio(c.id_socio1), ' / ', nombre_socio(c.id_socio2)) AS nombre_jinetes,
-         CONCAT_WS(' / ', k1.nombre, k2.nombre) AS nombre_animales,
-         puntaje_animal(c.id_rodeo_serie_collera, '1') AS `Primer Animal`, puntaje_animal(c.id_rodeo_serie_collera, '2') AS `Segundo Animal`,
-         puntaje_animal(c.id_rodeo_serie_collera, '3') AS `Tercer Animal`, puntaje_animal(c.id_rodeo_serie_collera, '4') AS `Cuarto Animal`,
-         puntaje_animal(c.id_rodeo_serie_collera, 'E') AS Empate, CAST(NULL AS CHAR) AS Total3
-  FROM rodeo_serie_collera c JOIN socio s1 ON s1.id_socio = c.id_socio1 JOIN socio s2 ON s2.id_socio = c.id_socio2
-  LEFT JOIN caballo k1 ON k1.codigo = c.cod_caballo1 LEFT JOIN caballo k2 ON k2.codigo = c.cod_caballo2
-  LEFT JOIN club c1 ON c1.id_club = s1.id_club LEFT JOIN club c2 ON c2.id_club = s2.id_club
-  LEFT JOIN asociacion a1 ON a1.id_asociacion = c1.id_asociacion LEFT JOIN asociacion a2 ON a2.id_asociacion = c2.id_asociacion
-  WHERE c.id_rodeo_serie = p_id_rodeo_serie ORDER BY c.orden //
+  SELECT id_rodeo_serie_collera, orden, retirada, corre_por_premios, invitada, cod_caballo1, cod_caballo2, jinete_mano, id_socio1,
+         id_socio2, nombre_jinete1, nombre_jinete2, nombre_asociaciones, nombre_clubes, corral_criadero, nombre_jinetes, nombre_animales,
+         `Primer Animal`, `Segundo Animal`, `Tercer Animal`, `Cuarto Animal`, Empate, CAST(NULL AS CHAR) AS Total3
+  FROM collera_datos WHERE id_rodeo_serie = p_id_rodeo_serie ORDER BY orden //
 
 -- The final places: the colleras that ran the last animal and did not withdraw, by their total,
 -- then by the tie-break when the series runs one (equal colleras share the place), else by their
 -- running order. The others have no place.
 CREATE PROCEDURE listaResutadosFinalesSerie(IN p_id_rodeo_serie INT)
   SELECT x.*, IF(x.en_lugar, IF(x.corre_desempate, RANK() OVER w, ROW_NUMBER() OVER w), NULL) AS lugar
-  FROM (SELECT c.id_rodeo_serie_collera, c.orden, s.corre_desempate, c.corrio_ultimo_animal AND c.retirada IS NULL AS en_lugar,
-          CONCAT_WS(' / ', a1.glosa, a2.glosa) AS nombre_asociaciones, CONCAT_WS(' / ', c1.glosa, c2.glosa) AS nombre_clubes,
-          c.corral_criadero, CONCAT(nombre_socio(c.id_socio1), ' / ', nombre_socio(c.id_socio2)) AS nombre_jinetes,
-          CONCAT_WS(' / ', k1.nombre, k2.nombre) AS nombre_animales,
-          puntaje_animal(c.id_rodeo_serie_collera, '1') AS `Primer Animal`, puntaje_animal(c.id_rodeo_serie_collera, '2') AS `Segundo Animal`,
-          puntaje_animal(c.id_rodeo_serie_collera, '3') AS `Tercer Animal`, puntaje_animal(c.id_rodeo_serie_collera, '4') AS `Cuarto Animal`,
-          total_collera(c.id_rodeo_serie_collera) AS puntaje_total, puntaje_animal(c.id_rodeo_serie_collera, 'E') AS Empate
-        FROM rodeo_serie_collera c JOIN rodeo_serie s ON s.id_rodeo_serie = c.id_rodeo_serie
-        JOIN socio s1 ON s1.id_socio = c.id_socio1 JOIN socio s2 ON s2.id_socio = c.id_socio2
-        LEFT JOIN caballo k1 ON k1.codigo = c.cod_caballo1 LEFT JOIN caballo k2 ON k2.codigo = c.cod_caballo2
-        LEFT JOIN club c1 ON c1.id_club = s1.id_club LEFT JOIN club c2 ON c2.id_club = s2.id_club
-        LEFT JOIN asociacion a1 ON a1.id_asociacion = c1.id_asociacion LEFT JOIN asociacion a2 ON a2.id_asociacion = c2.id_asociacion
-        WHERE c.id_rodeo_serie = p_id_rodeo_serie) x
+  FROM (SELECT d.id_rodeo_serie_collera, d.orden, s.corre_desempate, d.corrio_ultimo_animal AND d.retirada IS NULL AS en_lugar,
+          d.nombre_asociaciones, d.nombre_clubes, d.corral_criadero, d.nombre_jinetes, d.nombre_animales,
+          d.`Primer Animal`, d.`Segundo Animal`, d.`Tercer Animal`, d.`Cuarto Animal`,
+          total_collera(d.id_rodeo_serie_collera) AS puntaje_total, d.Empate
+        FROM collera_datos d JOIN rodeo_serie s ON s.id_rodeo_serie = d.id_rodeo_serie
+        WHERE d.id_rodeo_serie = p_id_rodeo_serie) x
   WINDOW w AS (PARTITION BY x.en_lugar ORDER BY x.puntaje_total DESC, IF(x.corre_desempate, x.Empate, NULL) DESC, IF(x.corre_desempate, 0, x.orden))
   ORDER BY x.en_lugar DESC, lugar, x.orden //
 
