@@ -10,9 +10,6 @@ namespace pelrero.Controles
     /// </summary>
     public partial class ValorSimple : UserControl
     {
-        private int _valor_minimo = int.MinValue;
-        private int _valor_maximo = int.MaxValue;
-
         public ValorSimple()
         {
             InitializeComponent();
@@ -20,12 +17,12 @@ namespace pelrero.Controles
 
         public int valor_minimo
         {
-            set { _valor_minimo = value; txtValor.Min = value; }
+            set { txtValor.Min = value; }
         }
 
         public int valor_maximo
         {
-            set { _valor_maximo = value; txtValor.Max = value; }
+            set { txtValor.Max = value; }
         }
 
         public void setValor(int? valor)
@@ -39,7 +36,7 @@ namespace pelrero.Controles
         public int? getValor()
         {
             int valor;
-            if (!int.TryParse(txtValor.Text, out valor) || valor < _valor_minimo || valor > _valor_maximo)
+            if (!int.TryParse(txtValor.Text, out valor) || valor < txtValor.Min || valor > txtValor.Max)
             {
                 return null;
             }
