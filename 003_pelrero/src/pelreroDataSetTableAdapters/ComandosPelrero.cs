@@ -42,16 +42,7 @@ namespace pelrero.pelreroDataSetTableAdapters
 
         internal static int ejecutar(SqlCommand command, params object[] valores)
         {
-            asignar(command, valores);
-            command.Connection.Open();
-            try
-            {
-                return command.ExecuteNonQuery();
-            }
-            finally
-            {
-                command.Connection.Close();
-            }
+            return abierto(command, valores, c => c.ExecuteNonQuery());
         }
 
         /// <summary>
@@ -59,11 +50,16 @@ namespace pelrero.pelreroDataSetTableAdapters
         /// </summary>
         internal static object escalar(SqlCommand command, params object[] valores)
         {
+            return abierto(command, valores, c => c.ExecuteScalar() ?? DBNull.Value);
+        }
+
+        private static T abierto<T>(SqlCommand command, object[] valores, Func<SqlCommand, T> ejecucion)
+        {
             asignar(command, valores);
             command.Connection.Open();
             try
             {
-                return command.ExecuteScalar() ?? DBNull.Value;
+                return ejecucion(command);
             }
             finally
             {
