@@ -19,8 +19,6 @@ namespace PelreroTests
             BaseDePruebas();
         }
 
-        static void Clic(object ventana, string manejador) => Llamar(ventana, manejador, null, EventArgs.Empty);
-
         /// <summary>
         /// Opens the rodeo's series list (frmListaSeries, as the main window does) for the action and
         /// closes it; the texts of the message boxes shown, each accepted ("Yes", else "OK").

@@ -177,8 +177,16 @@ namespace PelreroTests
                 return tiras.Select(w => w.Target).OfType<PopupControl.Popup>().Where(p => p.Visible).ToList();
         }
 
-        public static object Llamar(object objeto, string metodo, params object[] argumentos) =>
-            objeto.GetType().GetMethod(metodo, Miembros).Invoke(objeto, argumentos);
+        /// <summary>A method of the object's class or of a base class, by name.</summary>
+        public static object Llamar(object objeto, string metodo, params object[] argumentos)
+        {
+            var tipo = objeto.GetType();
+            while (tipo.GetMethod(metodo, Miembros) == null) tipo = tipo.BaseType;
+            return tipo.GetMethod(metodo, Miembros).Invoke(objeto, argumentos);
+        }
+
+        /// <summary>Runs a click handler of the form, as a click does.</summary>
+        public static void Clic(object ventana, string manejador) => Llamar(ventana, manejador, null, EventArgs.Empty);
 
         public static T Campo<T>(object objeto, string nombre)
         {

@@ -27,31 +27,9 @@ namespace PelreroTests
         /// </summary>
         static void Con<T>(Action abrir, Action<T> accion) where T : Form
         {
-            Exception fallo = null;
             bool visto = false;
-            var reloj = new Timer { Interval = 50 };
-            reloj.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
-                if (f == null) return;
-                reloj.Stop();
-                visto = true;
-                try { accion(f); } catch (Exception ex) { fallo = ex; }
-                if (!f.IsDisposed && f.Visible) f.Close();
-            };
-            reloj.Start();
-            try { abrir(); } finally { reloj.Stop(); reloj.Dispose(); }
-            if (fallo != null) throw new Exception(typeof(T).Name + ": " + fallo.Message, fallo);
+            Dialogo<T>(abrir, f => { visto = true; accion(f); });
             Assert.True(visto, typeof(T).Name + " no se abrió");
-        }
-
-        /// <summary>Runs the form's handler (declared in the form or in its base form) as a click does.</summary>
-        static void Clic(Form f, string boton)
-        {
-            const System.Reflection.BindingFlags privado = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            var tipo = f.GetType();
-            while (tipo.GetMethod(boton, privado) == null) tipo = tipo.BaseType;
-            tipo.GetMethod(boton, privado).Invoke(f, new object[] { null, EventArgs.Empty });
         }
 
         /// <summary>From the main window, opens the rodeo (Ver Rodeo) and runs accion in its series list.</summary>
