@@ -6,7 +6,7 @@ set -e
 cd "$(dirname "$0")"
 export PATH="$(pwd)/stubs/Excel:$PATH"   # excel.exe: the Excel stand-in
 stubs/services.sh install
-trap 'stubs/services.sh stop' EXIT
+trap "$(pwd)/stubs/services.sh stop" EXIT
 stubs/services.sh start
 dotnet build 003_pelrero/pelrero.csproj -v q
 cd 003_pelrero/bin/Debug/net48
