@@ -103,6 +103,43 @@ namespace PelreroTests
         }
 
         [Fact]
+        public void ClicDerecho_RetiraYReingresaAntesDeCorrerYCambiaElJineteALaMano()
+        {
+            var c = Consulta("SELECT nombre_socio(id_socio1), nombre_socio(id_socio2), k1.nombre, k2.nombre FROM rodeo_serie_collera " +
+                "JOIN caballo k1 ON k1.codigo = cod_caballo1 JOIN caballo k2 ON k2.codigo = cod_caballo2 WHERE id_rodeo_serie_collera = " + colleras[0]).Rows[0];
+            using (var f = Formulario())
+            {
+                var g = Grilla(f);
+                Assert.Equal(c[2] + " / " + c[3], g.dg.Rows[0].Cells["colCaballos"].Value);
+                var retirar = Campo<ToolStripMenuItem>(g, "mnuRetirarCollera");
+                Assert.Empty(Derecho(g, 1, "colAnimal1"));
+                Assert.True(retirar.Visible && retirar.Owner.Visible);
+                Assert.Equal("Retirar collera [orden: 2, Primer Animal]", retirar.Text);
+                retirar.PerformClick();
+                Assert.Equal(System.Drawing.Color.LightGray, g.dg.Rows[1].DefaultCellStyle.BackColor);
+                Assert.Equal("1", Texto("SELECT retirada FROM rodeo_serie_collera WHERE id_rodeo_serie_collera = " + colleras[1]));
+                Assert.Empty(Derecho(g, 1, "colAnimal1"));
+                var reingresar = Campo<ToolStripMenuItem>(g, "mnuReingresarCollera");
+                Assert.Equal("Reingresar collera [orden: 2]", reingresar.Text);
+                reingresar.PerformClick();
+                Assert.NotEqual(System.Drawing.Color.LightGray, g.dg.Rows[1].DefaultCellStyle.BackColor);
+                Assert.Equal("-", Texto("SELECT retirada FROM rodeo_serie_collera WHERE id_rodeo_serie_collera = " + colleras[1]));
+
+                var otro = Campo<ToolStripMenuItem>(g, "mnuJineteManoJinete2");
+                // The rider chosen comes first, marked, with his horse; then back again.
+                foreach (var (elegido, jinetes, caballos) in new[] { (c[1], c[1] + " / " + c[0], c[3] + " / " + c[2]), (c[0], c[0] + " / " + c[1], c[2] + " / " + c[3]) })
+                {
+                    Assert.Empty(Derecho(g, 0, "colJinetes"));
+                    Assert.True(otro.Owner.Visible);
+                    Assert.Equal(elegido, otro.Text);
+                    otro.PerformClick();
+                    Assert.Equal("* " + jinetes, g.dg.Rows[0].Cells["colJinetes"].Value);
+                    Assert.Equal(caballos, g.dg.Rows[0].Cells["colCaballos"].Value);
+                }
+            }
+        }
+
+        [Fact]
         public void Campeones_TercerAnimalSeSumaTresLugaresYElJineteALaManoAlterna()
         {
             int campeones = Serie(rodeo, 25, 1, true);
@@ -177,15 +214,18 @@ namespace PelreroTests
                         for (int i = 1; i < 4; i++) Total(g, i, "colAnimal1", 1);
                         Assert.Empty(Marcar(g, "colAnimal2"));
                         Total(g, 0, "colAnimal2", 2);
+                        // A first-animal score corrected while the second animal runs is sent as the first animal's.
+                        Campo<ComboBox>(f, "cmbVista").SelectedIndex = 1;
+                        Detalle(g, 0, "colAnimal1", (1, 5));
                     }
                     JArray recibidos = null;
-                    for (int i = 0; i < 300 && (recibidos?.Count ?? 0) < 5; i++, Thread.Sleep(100))
+                    for (int i = 0; i < 300 && (recibidos?.Count ?? 0) < 6; i++, Thread.Sleep(100))
                         recibidos = (JArray)fed.Leer()["puntajes"];
-                    Assert.Equal(5, recibidos.Count);
+                    Assert.Equal(6, recibidos.Count);
                     string collera = Texto("SELECT id_socio1, cod_caballo1, id_socio2, cod_caballo2 FROM rodeo_serie_collera WHERE id_rodeo_serie_collera = " + colleras[0]);
-                    Assert.Equal(new[] { "1 " + collera + " 4 -1 3 3 9011 901 7", "2 " + collera + " NULL NULL 2 5 9011 901 7" },
+                    Assert.Equal(new[] { "1 " + collera + " 5 -1 4 4 9011 901 7", "2 " + collera + " NULL NULL 2 5 9011 901 7" },
                         Consulta("SELECT id_rodeo_serie_collera_animal FROM rodeo_serie_collera_animal WHERE id_rodeo_serie_collera = " + colleras[0] +
-                        " ORDER BY animal_corrido").Rows.Cast<System.Data.DataRow>().Select(r => recibidos.Single(p => (string)p["id_rodeo_serie_collera_animal"] == r[0].ToString()))
+                        " ORDER BY animal_corrido").Rows.Cast<System.Data.DataRow>().Select(r => recibidos.Last(p => (string)p["id_rodeo_serie_collera_animal"] == r[0].ToString()))
                         .Select(p => string.Join(" ", new[] { "id_animal", "id_jinete1", "cod_caballo1", "id_jinete2", "cod_caballo2", "puntaje_atajada1",
                             "puntaje_carrera1", "puntaje_total", "puntaje_acumulado", "id_club", "id_asociacion", "id_tipo_rodeo" }.Select(c => (string)p[c]))));
                 }
@@ -215,6 +255,10 @@ namespace PelreroTests
         /// <summary>Builds the context menu of a cell (right click); the messages it shows.</summary>
         static List<string> Menu(dataGridResultadosSeries g, string manejador, int fila, string columna) => Mensajes(() =>
             Llamar(g, manejador, g.dg, new DataGridViewCellContextMenuStripNeededEventArgs(g.dg.Columns[columna].Index, fila)), "OK");
+
+        /// <summary>Right-clicks a cell, as Mono's grid reports it; the messages it shows. A menu it opens stays open.</summary>
+        static List<string> Derecho(dataGridResultadosSeries g, int fila, string columna) => Mensajes(() => Llamar(g.dg, "OnCellMouseClick",
+            new DataGridViewCellMouseEventArgs(g.dg.Columns[columna].Index, fila, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0))), "OK");
 
         static List<string> Boton(Form f, string manejador) => Mensajes(() => Llamar(f, manejador, null, EventArgs.Empty), "OK");
 

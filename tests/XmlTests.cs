@@ -81,7 +81,9 @@ namespace PelreroTests
 
             int destino = Rodeo();
             Assert.Equal(new[] { "Archivo importado exitosamente." }, EnListaSeries(destino, "cmdImportarSerie_Click", archivo));
-            Assert.Equal(antes, Contenido(Convert.ToInt32(Escalar("SELECT id_rodeo_serie FROM rodeo_serie WHERE id_rodeo = " + destino))));
+            int importada = Convert.ToInt32(Escalar("SELECT id_rodeo_serie FROM rodeo_serie WHERE id_rodeo = " + destino));
+            Assert.Equal(antes, Contenido(importada));
+            Assert.All(Procedimiento("listaCollerasSerieRodeo", importada).Rows.Cast<DataRow>(), r => Assert.DoesNotContain("()", (string)r["jinetes_corral"]));
         }
 
         [Fact]

@@ -575,7 +575,7 @@ CREATE PROCEDURE listaCollerasSerieRodeo(IN p_id_rodeo_serie INT)
          clasificado_id_serie, corral_criadero, corre_por_premios, corrio_ultimo_animal, num_rut1, num_rut2, dv1, dv2,
          nombre_animal1, nombre_animal2, id_sexo1, id_sexo2, criadero_animal1, criadero_animal2, propietario_animal1,
          propietario_animal2, corral_animal1, corral_animal2, nombre_asociaciones, nombre_clubes, numero_socios,
-         CONCAT(nombre_jinetes, IFNULL(CONCAT(' (', corral_criadero, ')'), '')) AS jinetes_corral, cod_animales, nombre_animales
+         CONCAT(nombre_jinetes, IFNULL(CONCAT(' (', NULLIF(corral_criadero, ''), ')'), '')) AS jinetes_corral, cod_animales, nombre_animales
   FROM collera_datos WHERE id_rodeo_serie = p_id_rodeo_serie ORDER BY orden, id_rodeo_serie_collera //
 
 CREATE PROCEDURE getCollera(IN p_id_rodeo_serie INT, IN p_id_rodeo_serie_collera INT)
@@ -658,11 +658,17 @@ CREATE PROCEDURE listaCorralesCriaderos()
 -- ---------------------------------------------------------------------------------------------
 -- Scores
 -- ---------------------------------------------------------------------------------------------
+-- The rider a la mano comes first, with his horse, and his name is marked with "*".
 CREATE PROCEDURE listaResultadosSerie(IN p_id_rodeo_serie INT)
-  SELECT id_rodeo_serie_collera, orden, retirada, corre_por_premios, invitada, cod_caballo1, cod_caballo2, jinete_mano, id_socio1,
-         id_socio2, nombre_jinete1, nombre_jinete2, nombre_asociaciones, nombre_clubes, corral_criadero, nombre_jinetes, nombre_animales,
+  SELECT id_rodeo_serie_collera, orden, retirada, corre_por_premios, invitada, IF(m, cod_caballo2, cod_caballo1) AS cod_caballo1,
+         IF(m, cod_caballo1, cod_caballo2) AS cod_caballo2, jinete_mano, IF(m, id_socio2, id_socio1) AS id_socio1,
+         IF(m, id_socio1, id_socio2) AS id_socio2, IF(m, nombre_jinete2, nombre_jinete1) AS nombre_jinete1,
+         IF(m, nombre_jinete1, nombre_jinete2) AS nombre_jinete2, nombre_asociaciones, nombre_clubes, corral_criadero,
+         CONCAT(IF(jinete_mano IN (id_socio1, id_socio2), '* ', ''), IF(m, nombre_jinete2, nombre_jinete1), ' / ',
+           IF(m, nombre_jinete1, nombre_jinete2)) AS nombre_jinetes,
+         CONCAT_WS(' / ', IF(m, nombre_animal2, nombre_animal1), IF(m, nombre_animal1, nombre_animal2)) AS nombre_animales,
          `Primer Animal`, `Segundo Animal`, `Tercer Animal`, `Cuarto Animal`, Empate, CAST(NULL AS CHAR) AS Total3
-  FROM collera_datos WHERE id_rodeo_serie = p_id_rodeo_serie ORDER BY orden //
+  FROM (SELECT *, jinete_mano = id_socio2 AS m FROM collera_datos WHERE id_rodeo_serie = p_id_rodeo_serie) d ORDER BY orden //
 
 -- The final places: the colleras that ran the last animal and did not withdraw, by their total,
 -- then by the tie-break when the series runs one (equal colleras share the place), else by their
@@ -678,9 +684,11 @@ CREATE PROCEDURE listaResutadosFinalesSerie(IN p_id_rodeo_serie INT)
   WINDOW w AS (PARTITION BY x.en_lugar ORDER BY x.puntaje_total DESC, IF(x.corre_desempate, x.Empate, NULL) DESC, IF(x.corre_desempate, 0, x.orden))
   ORDER BY x.en_lugar DESC, lugar, x.orden //
 
+-- The riders in the order of listaResultadosSerie (the rider a la mano first), as the grid pairs them with its horses.
 CREATE PROCEDURE getPuntajesCollera(IN p_id_rodeo_serie_collera INT)
-  SELECT a.id_rodeo_serie_collera_animal, a.id_rodeo_serie_collera, a.animal_corrido, a.jinete_mano, c.id_socio1 AS id_jinete1,
-         c.id_socio2 AS id_jinete2, a.puntaje_total, a.punt_apinadero, a.punt_carrera1, a.punt_carrera2, a.punt_carrera3, a.punt_carrera4,
+  SELECT a.id_rodeo_serie_collera_animal, a.id_rodeo_serie_collera, a.animal_corrido, a.jinete_mano,
+         IF(c.jinete_mano = c.id_socio2, c.id_socio2, c.id_socio1) AS id_jinete1,
+         IF(c.jinete_mano = c.id_socio2, c.id_socio1, c.id_socio2) AS id_jinete2, a.puntaje_total, a.punt_apinadero, a.punt_carrera1, a.punt_carrera2, a.punt_carrera3, a.punt_carrera4,
          a.punt_atajada1, a.punt_atajada2, a.punt_atajada3, a.punt_apinadero1, a.punt_apinadero2, a.punt_apinadero3
   FROM rodeo_serie_collera_animal a JOIN rodeo_serie_collera c ON c.id_rodeo_serie_collera = a.id_rodeo_serie_collera
   WHERE a.id_rodeo_serie_collera = p_id_rodeo_serie_collera ORDER BY a.animal_corrido //

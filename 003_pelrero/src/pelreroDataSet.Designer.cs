@@ -642,6 +642,7 @@ namespace pelrero {
                 base.Columns.Add("nombre_clubes", typeof(string));
                 base.Columns.Add("corral_criadero", typeof(string));
                 base.Columns.Add("nombre_jinetes", typeof(string));
+                base.Columns.Add("nombre_animales", typeof(string));
                 base.Columns.Add("Primer Animal", typeof(int));
                 base.Columns.Add("Segundo Animal", typeof(int));
                 base.Columns.Add("Tercer Animal", typeof(int));

@@ -91,6 +91,18 @@ namespace pelrero.Controles {
             this.estado_serie = new pelrero.rodeo.serie.StatsSerie();
             this.dg.DataError += new DataGridViewDataErrorEventHandler(dataGridViewResultados_DataError);
             this.dg.CellContextMenuStripNeeded += new DataGridViewCellContextMenuStripNeededEventHandler(dg_CellContextMenuStripNeeded_JineteMano);
+            if (Type.GetType("Mono.Runtime") != null) // Mono's DataGridView never raises CellContextMenuStripNeeded: a right click asks its handlers
+                this.dg.CellMouseClick += new DataGridViewCellMouseEventHandler(dg_CellMouseClick);
+        }
+
+        private void dg_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e) {
+            if (e.Button != MouseButtons.Right || e.RowIndex < 0 || e.ColumnIndex < 0)
+                return;
+            DataGridViewCellContextMenuStripNeededEventArgs menu = new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex);
+            this.dg_CellContextMenuStripNeeded(sender, menu);
+            this.dg_CellContextMenuStripNeeded_JineteMano(sender, menu);
+            if (menu.ContextMenuStrip != null)
+                menu.ContextMenuStrip.Show(this.dg, this.dg.PointToClient(Control.MousePosition));
         }
 
         public void setEnviarPuntajes(bool b) {
@@ -118,8 +130,14 @@ namespace pelrero.Controles {
                 this.listaResultadosSerieTableAdapter.Fill(this.pelreroDataSet.listaResultadosSerie, this.id_rodeo_serie);
                 this.listaResultadosSerieBindingSource.Sort = "orden";
                 foreach (DataGridViewRow fila in this.dg.Rows) {
-                    fila.Cells[colLugar.Name].Tag = crearNuevoLugarCollera(fila.Index);
+                    pelrero.rodeo.LugarCollera lugar_collera = crearNuevoLugarCollera(fila.Index);
+                    fila.Cells[colLugar.Name].Tag = lugar_collera;
                     int id_rodeo_serie_collera = getIdCollera(fila.Index);
+                    // A pair withdrawn at any animal is greyed out at load time, scored or not.
+                    // determinarColleras calls later may repaint it white.
+                    if (lugar_collera.retirada != null) {
+                        marcarFilaGris(fila);
+                    }
 
                     /* cargar puntajes de la collera */
                     pelreroDataSet.getPuntajesColleraDataTable puntajes_collera = new pelreroDataSetTableAdapters.getPuntajesColleraTableAdapter().GetData(id_rodeo_serie_collera);
@@ -127,11 +145,6 @@ namespace pelrero.Controles {
                     for (int i = 0; i < 5 && i < puntajes_collera.Count; i++) {
                         pelreroDataSet.getPuntajesColleraRow puntaje_animal = puntajes_collera[i];
                         pelrero.rodeo.PuntajeColleraAnimal pca = cargarPuntajeColleraAnimal(fila, puntaje_animal);
-                        // A pair withdrawn at any animal is greyed out at load time.
-                        // determinarColleras calls later may repaint it white.
-                        if (pca.retirada != null) {
-                            marcarFilaGris(fila);
-                        }
                         DataGridViewCell celda = this.getCeldaAnimal(pca.animal_corrido, pca.id_rodeo_serie_collera);
                         // Everyone runs the first animal, so its entry is always qualified.
                         if (pca.animal_corrido == pelrero.rodeo.PrimerAnimal.getInstancia()) {
@@ -1307,6 +1320,8 @@ namespace pelrero.Controles {
         /// did not qualify are all turned away with a message or silently.
         /// </summary>
         private void dataGridViewResultados_CellClick(object sender, DataGridViewCellEventArgs e) {
+            if (Control.MouseButtons == MouseButtons.Right) // Mono raises CellClick on a right mouse down too; .NET on a left click only
+                return;
             try {
                 /*#5881, cuando la serie esta cerrada no muestra menu contextual */
                 try
@@ -1443,7 +1458,7 @@ namespace pelrero.Controles {
                                 puntaje1.id_jinete2.ToString(),
                                 puntaje1.cod_caballo2,
                                 puntaje1.orden.ToString(),
-                                this.getAnimalActual().getIdAnimal(),
+                                puntaje1.animal_corrido.getIdAnimal(),
                                 puntaje1.puntaje_apinadero != null ? puntaje1.puntaje_apinadero.Value.ToString() : "NULL",
                                 puntaje1.puntaje_carrera1 != null ? puntaje1.puntaje_carrera1.Value.ToString() : "NULL",
                                 puntaje1.puntaje_carrera2 != null ? puntaje1.puntaje_carrera2.Value.ToString() : "NULL",
@@ -1760,6 +1775,10 @@ namespace pelrero.Controles {
 
                 /* averiguar si la collera en la fila está retirada */
                 pelrero.rodeo.PuntajeColleraAnimal puntaje_animal = (pelrero.rodeo.PuntajeColleraAnimal)this.dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag;
+                if (puntaje_animal == null) {
+                    puntaje_animal = crearNuevoPuntajeAnimal(e.RowIndex, e.ColumnIndex);
+                    this.dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Tag = puntaje_animal;
+                }
                 pelrero.rodeo.IAnimal animal = this.getAnimal(e.ColumnIndex);
                 int orden =  e.RowIndex + 1; /* e.RowIndex parte en 0 */
 
