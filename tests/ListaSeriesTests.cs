@@ -146,7 +146,10 @@ namespace PelreroTests
         public void ImportarColleras_PideLaClaveDeLaFederacion_YRegistraLasDelArchivoCsv()
         {
             int rodeo = Rodeo(), serie = Serie(rodeo, 8), s1 = Socio(), s2 = Socio(), s3 = Socio(), s4 = Socio();
-            string c1 = Caballo(), c2 = Caballo(2), c3 = Caballo(), c4 = Caballo(2), csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
+            // The file has a folder of its own: Mono's file dialog reads each file of the folder it shows and
+            // blocks on a named pipe (the temp folder holds those of the .NET runtime).
+            string c1 = Caballo(), c2 = Caballo(2), c3 = Caballo(), c4 = Caballo(2),
+                csv = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "colleras.csv");
             File.WriteAllLines(csv, new[] { "caballo1;caballo2;rut1;rut2;posicion;numero_control",
                 string.Join(";", c1, c2, Rut(s1), Rut(s2), 2, "K1"), string.Join(";", c3, c4, Rut(s3), Rut(s4), 1, "K2") });
             string[] clave_mala = null, importar = null;

@@ -274,6 +274,33 @@ namespace PelreroTests
         }
 
         [Fact]
+        public void Orden_MayorQueLosCorredores_UnMensajeYElPopupSeCierraYSeDesecha()
+        {
+            int id_rodeo = Rodeo();
+            int id_mr = MovRienda(id_rodeo, 1);
+            int s2 = Enumerable.Range(1, 4).Select(i => Corredor(id_mr, i)).ToArray()[1];
+            string antes = Corredores(id_mr);
+            PopupControl.Popup popup = null;
+            Control valor = null;
+            var textos = VerMovRienda(id_rodeo, "cmdMovRiendaMasculino_Click", ver =>
+            {
+                Llamar(ver, "ListaCorredoresMovRiendaDataGridViewCellClick", Grilla(ver),
+                    new DataGridViewCellEventArgs(Campo<DataGridViewColumn>(ver, "colOrden").Index, Fila(ver, s2)));
+                popup = Popups().Single();
+                valor = ((ToolStripControlHost)popup.Items[0]).Control;
+                // Under Mono a click while the closing handler's message shows asks the popup to close again.
+                bool otra = true;
+                popup.Closing += (s, e) => { if (otra) { otra = false; popup.Close(); } };
+                Valor(9);
+                Application.DoEvents();
+            });
+            Assert.Equal(new[] { "El valor ingresado para el orden del corredor es mayor al número de corredores inscritos en el movimiento." }, textos);
+            Assert.True(popup.IsDisposed && valor.IsDisposed);
+            Assert.NotSame(popup, typeof(Application).GetProperty("KeyboardCapture", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null));
+            Assert.Equal(antes, Corredores(id_mr));
+        }
+
+        [Fact]
         public void Corredores_MovRiendaCerrado()
         {
             int id_rodeo = Rodeo();
