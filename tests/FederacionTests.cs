@@ -184,19 +184,25 @@ namespace PelreroTests
                 string dll = new[] { "Release", "Debug" }.Select(c => Path.Combine(raiz, "stubs/Federacion/bin", c, "net10.0/Federacion.dll"))
                     .Where(File.Exists).OrderBy(File.GetLastWriteTimeUtc).Last();
                 File.WriteAllText(datos, JsonConvert.SerializeObject(FederacionTests.Datos()));
-                var libre = new TcpListener(IPAddress.Loopback, 0);
-                libre.Start();
-                int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
-                libre.Stop();
-                Url = "http://127.0.0.1:" + puerto;
-                proceso = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" --puerto {puerto} --datos \"{datos}\"")
-                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
-                proceso.BeginOutputReadLine();
-                proceso.BeginErrorReadLine();
-                for (int i = 0; ; i++)
+                // It is ready when it says it listens. A free port can be taken by a stand-in of a test
+                // running beside this one before this one listens on it: it then ends, and another port is tried.
+                for (int intento = 1; ; intento++)
                 {
-                    try { using (new TcpClient("127.0.0.1", puerto)) break; }
-                    catch (SocketException) when (i < 100 && !proceso.HasExited) { Thread.Sleep(100); }
+                    var libre = new TcpListener(IPAddress.Loopback, 0);
+                    libre.Start();
+                    int puerto = ((IPEndPoint)libre.LocalEndpoint).Port;
+                    libre.Stop();
+                    Url = "http://127.0.0.1:" + puerto;
+                    var escucha = new ManualResetEventSlim();
+                    proceso = new Process { StartInfo = new ProcessStartInfo("dotnet", $"\"{dll}\" --puerto {puerto} --datos \"{datos}\"")
+                        { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true } };
+                    proceso.OutputDataReceived += (s, e) => { if (e.Data?.StartsWith("Federacion (stand-in) en") == true) escucha.Set(); };
+                    proceso.Start();
+                    proceso.BeginOutputReadLine();
+                    proceso.BeginErrorReadLine();
+                    while (!escucha.Wait(100) && !proceso.HasExited) { }
+                    if (escucha.IsSet) break;
+                    if (intento == 5) throw new Exception("The federation stand-in does not start.");
                 }
             }
 
