@@ -54,6 +54,7 @@ namespace PelreroTests
                 AssertGrilla(f, "4 3 5 1", "- - 1 -", "3 3 4");
                 Assert.Empty(Clic(g, 0, "colAnimal1"));
                 var popup = Popups().Single();
+                Assert.False(Campo<ContextMenuStrip>(g, "contextMenuStripRetirarCollera").Visible); // the popup that opens dismisses the withdraw menu
                 string total = Campo<TextBox>(Control(popup), "txtTotal").Text;
                 popup.Close();
                 Assert.Equal("4", total);

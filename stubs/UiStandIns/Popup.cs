@@ -29,6 +29,14 @@ namespace PopupControl
             Show(control, new Point(area.Left, area.Bottom));
         }
 
+        protected override void OnOpening(System.ComponentModel.CancelEventArgs e)
+        {
+            base.OnOpening(e);
+            // .NET dismisses an open drop-down of another chain when this one opens; Mono leaves it up
+            var abierta = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null) as ToolStripDropDown;
+            if (!e.Cancel && abierta != null && abierta != this) abierta.Close();
+        }
+
         protected override void OnOpened(System.EventArgs e)
         {
             base.OnOpened(e);
