@@ -75,6 +75,12 @@ namespace PelreroTests
                 Assert.Empty(Mensajes(otro.PerformClick, "OK"));
                 Campo<ComboBox>(f, "cmbVista").SelectedIndex = 0;
                 for (int i = 0; i < 3; i++) Total(g, i, "colAnimal1", 6 - i);
+                // Changed after its first animal: collera 3 once, collera 2 there and back.
+                foreach (int fila in new[] { 2, 1, 1 })
+                {
+                    Assert.Empty(Menu(g, "dg_CellContextMenuStripNeeded_JineteMano", fila, "colJinetes"));
+                    Assert.Empty(Mensajes(otro.PerformClick, "OK"));
+                }
                 Assert.Equal(new[] { "Debe ingresar todos los puntajes en el Primer Animal." }, Marcar(g, "colAnimal2"));
                 Total(g, 3, "colAnimal1", 3);
                 Assert.Empty(Marcar(g, "colAnimal2"));
@@ -95,6 +101,10 @@ namespace PelreroTests
             // The lead rider alternates: the second rider leads the first animal, the first the second.
             Assert.Equal(string.Join(" ", jinetes.Split().Reverse()), Texto("SELECT jinete_mano FROM rodeo_serie_collera_animal " +
                 "WHERE id_rodeo_serie_collera = " + colleras[0] + " ORDER BY animal_corrido"));
+            // Collera 3 led by its second rider in the first animal and the collera, by its first in the second; collera 2 back to its first.
+            Assert.Equal("2 2 1 1 1", Texto("SELECT IF(c.jinete_mano = c.id_socio1, 1, 2), GROUP_CONCAT(IF(a.jinete_mano = c.id_socio1, 1, 2) " +
+                "ORDER BY a.animal_corrido SEPARATOR ' ') FROM rodeo_serie_collera c JOIN rodeo_serie_collera_animal a USING (id_rodeo_serie_collera) " +
+                "WHERE c.id_rodeo_serie_collera IN (" + colleras[2] + ", " + colleras[1] + ") GROUP BY c.id_rodeo_serie_collera ORDER BY c.orden DESC"));
             Assert.Equal("2", Texto("SELECT retirada FROM rodeo_serie_collera WHERE id_rodeo_serie_collera = " + colleras[1]));
             using (var f = Formulario())
             {

@@ -617,8 +617,10 @@ CREATE PROCEDURE actualizarOrdenCollera(IN p_id_rodeo_serie_collera INT, IN p_or
   UPDATE rodeo_serie_collera SET orden = p_orden WHERE id_rodeo_serie_collera = p_id_rodeo_serie_collera //
 CREATE PROCEDURE setOrdenCollera(IN p_id_rodeo_serie_collera INT, IN p_orden INT)
   UPDATE rodeo_serie_collera SET orden = p_orden WHERE id_rodeo_serie_collera = p_id_rodeo_serie_collera //
+-- The collera's rider a la mano, and that of its first-animal score when it has one.
 CREATE PROCEDURE actualizarJineteMano(IN p_id_collera INT, IN p_jinete_mano INT)
-  UPDATE rodeo_serie_collera SET jinete_mano = p_jinete_mano WHERE id_rodeo_serie_collera = p_id_collera //
+  UPDATE rodeo_serie_collera c LEFT JOIN rodeo_serie_collera_animal a ON a.id_rodeo_serie_collera = c.id_rodeo_serie_collera
+    AND a.animal_corrido = '1' SET c.jinete_mano = p_jinete_mano, a.jinete_mano = p_jinete_mano WHERE c.id_rodeo_serie_collera = p_id_collera //
 CREATE PROCEDURE setCorrioUltimoAnimal(IN p_id_rodeo_serie_collera INT, IN p_corrio_ultimo_animal BOOLEAN)
   UPDATE rodeo_serie_collera SET corrio_ultimo_animal = p_corrio_ultimo_animal WHERE id_rodeo_serie_collera = p_id_rodeo_serie_collera //
 CREATE PROCEDURE retirarCollera(IN p_id_collera INT, IN p_id_animal VARCHAR(1))
