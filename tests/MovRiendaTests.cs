@@ -225,6 +225,8 @@ namespace PelreroTests
                 Clic(ver, "CmdReingresarCorredorClick");
                 CambiarOrden(ver, s2, 1);
                 CambiarOrden(ver, s1, 2);
+                Grilla(ver).CurrentCell = Grilla(ver).Rows[0].Cells["colOrden"];
+                Assert.False(Grilla(ver).BeginEdit(false)); // Mono's grid opens its own editor on a click on the current cell
                 vistos.Add(Corredores(id_mr) + " retirados " + Campo<Control>(ver, "lblCorredoresRetirados").Text);
             });
             Assert.Equal(new[] { "Corredor registrado exitosamente.", "Corredor registrado exitosamente.", "Corredor registrado exitosamente.",
@@ -330,19 +332,25 @@ namespace PelreroTests
         {
             int id_rodeo = RodeoSistema(1);
             int id_mr = MovRienda(id_rodeo, 1);
-            Corredor(id_mr, 1); Corredor(id_mr, 2); Corredor(id_mr, 3);
+            Corredor(id_mr, 1); Corredor(id_mr, 1); Corredor(id_mr, 3); // the first two share an order
             var filas = new List<string>();
-            var textos = VerMovRienda(id_rodeo, "cmdMovRiendaMasculino_Click", ver => Puntajes(ver, g =>
+            var textos = VerMovRienda(id_rodeo, "cmdMovRiendaMasculino_Click", ver =>
             {
-                Puntaje(g, 0, "colMorfologia", 4);
-                Puntaje(g, 0, "colOcho", 9);
-                Puntaje(g, 1, "colAndares", 10);
-                Puntaje(g, 1, "colRetroceder", 5);
-                Puntaje(g, 2, "colVolapie", 13);
-                filas.AddRange(Enumerable.Range(0, 3).Select(i => Fila(g, i)));
-            }));
+                Puntajes(ver, g =>
+                {
+                    Puntaje(g, 0, "colMorfologia", 4);
+                    Puntaje(g, 0, "colOcho", 9);
+                    Puntaje(g, 1, "colAndares", 10);
+                    Puntaje(g, 1, "colRetroceder", 5);
+                    Puntaje(g, 2, "colVolapie", 13);
+                    filas.AddRange(Enumerable.Range(0, 3).Select(i => Fila(g, i)));
+                    g.dg.CurrentCell = g.dg.Rows[0].Cells["colMorfologia"];
+                    Assert.False(g.dg.BeginEdit(false)); // as the order cell: only the popup edits a score
+                });
+                Puntajes(ver, g => filas.AddRange(Enumerable.Range(0, 3).Select(i => Fila(g, i))));
+            });
             Assert.Empty(textos);
-            Assert.Equal(new[] { "4,-,-,-,9,-,-,-,-,13,2", "-,10,-,-,-,-,-,-,5,15,1", "-,-,-,-,-,-,-,-,-,-,-" }, filas);
+            Assert.Equal(Enumerable.Repeat(new[] { "4,-,-,-,9,-,-,-,-,13,2", "-,10,-,-,-,-,-,-,5,15,1", "-,-,-,-,-,-,-,-,-,-,-" }, 2).SelectMany(f => f), filas);
         }
 
         [Fact]

@@ -436,6 +436,9 @@ namespace PelreroTests
                 Llamar(v, "listaCollerasSerieRodeoDataGridView_CellClick", null, new DataGridViewCellEventArgs(col, Seleccionar(v, a)));
                 Llamar(v, "listaCollerasSerieRodeoDataGridView_CellClick", null, new DataGridViewCellEventArgs(col, Seleccionar(v, c)));
                 Assert.Empty(Popups());
+                var dg = Campo<DataGridView>(v, "listaCollerasSerieRodeoDataGridView");
+                dg.CurrentCell = dg.Rows[Seleccionar(v, b)].Cells[col];
+                Assert.False(dg.BeginEdit(false)); // Mono's grid opens its own editor on a click on the current cell
             }));
             // 0 and 5 lie outside the popup's limits (1 to the 4 colleras): nothing reaches the series.
             Assert.Equal(new[] { "No puedes mover una collera al primer orden de la serie.", "No puedes modificar el orden de la primera collera de la serie." }, textos);

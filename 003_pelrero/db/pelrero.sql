@@ -829,7 +829,7 @@ CREATE PROCEDURE listaCorredoresMovRienda(IN p_id_rodeo_mrienda INT)
          s.numero_socio, nombre_socio(j.id_jinete) AS nombre_jinete, j.codigo_animal, k.nombre AS nombre_caballo
   FROM rodeo_mrienda_jinete j LEFT JOIN socio s ON s.id_socio = j.id_jinete LEFT JOIN club c ON c.id_club = s.id_club
   LEFT JOIN asociacion a ON a.id_asociacion = c.id_asociacion LEFT JOIN caballo k ON k.codigo = j.codigo_animal
-  WHERE j.id_rodeo_mrienda = p_id_rodeo_mrienda ORDER BY j.orden //
+  WHERE j.id_rodeo_mrienda = p_id_rodeo_mrienda ORDER BY j.orden, j.id_rodeo_mrienda_jinete //
 CREATE PROCEDURE insertarCorredor(IN p_id_rodeo_mrienda INT, IN p_id_jinete INT, IN p_codigo_animal VARCHAR(20), IN p_retirado BOOLEAN,
   IN p_orden INT)
 BEGIN
@@ -877,7 +877,7 @@ CREATE PROCEDURE actualizarPuntajeEjercicio(IN p_id_rodeo_mrienda_jinete_ejercic
   WHERE id_rodeo_mrienda_jinete_ejercicio = p_id_rodeo_mrienda_jinete_ejercicio //
 
 -- The riders with their exercise scores, the total and the place (withdrawn riders have none),
--- in running order.
+-- in running order (riders with one order by their entry, as listaCorredoresMovRienda).
 CREATE PROCEDURE listaResultadosMovRienda(IN p_id_rodeo_mrienda INT)
   SELECT x.*, IF(x.retirado OR x.total IS NULL, NULL, RANK() OVER (PARTITION BY x.retirado OR x.total IS NULL ORDER BY x.total DESC)) AS lugar
   FROM (SELECT j.id_rodeo_mrienda_jinete, e.id_rodeo_mrienda_jinete_ejercicio, j.orden, j.retirado, s.numero_socio,
@@ -889,7 +889,7 @@ CREATE PROCEDURE listaResultadosMovRienda(IN p_id_rodeo_mrienda INT)
         FROM rodeo_mrienda_jinete j LEFT JOIN rodeo_mrienda_jinete_ejercicio e ON e.id_rodeo_mrienda_jinete = j.id_rodeo_mrienda_jinete
         LEFT JOIN socio s ON s.id_socio = j.id_jinete LEFT JOIN club c ON c.id_club = s.id_club LEFT JOIN caballo k ON k.codigo = j.codigo_animal
         WHERE j.id_rodeo_mrienda = p_id_rodeo_mrienda) x
-  ORDER BY x.orden //
+  ORDER BY x.orden, x.id_rodeo_mrienda_jinete //
 -- The same rows in the same order: the grid copies their place and total by position.
 CREATE PROCEDURE listaLugaresResultadoMovRienda(IN p_id_rodeo_mrienda INT)
   CALL listaResultadosMovRienda(p_id_rodeo_mrienda) //

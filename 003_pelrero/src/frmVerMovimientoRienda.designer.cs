@@ -559,6 +559,8 @@ namespace pelrero
 			this.listaCorredoresMovRiendaDataGridView.Location = new System.Drawing.Point(14, 97);
 			this.listaCorredoresMovRiendaDataGridView.MultiSelect = false;
 			this.listaCorredoresMovRiendaDataGridView.Name = "listaCorredoresMovRiendaDataGridView";
+			// Mono's grid ignores EditMode = EditProgrammatically when the current cell is clicked again; only the order popup edits.
+			this.listaCorredoresMovRiendaDataGridView.ReadOnly = true;
 			dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle4.BackColor = System.Drawing.SystemColors.Control;
 			dataGridViewCellStyle4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -2040,6 +2040,8 @@ namespace pelrero
             this.colOrden.DefaultCellStyle = dataGridViewCellStyle7;
             this.colOrden.HeaderText = "Orden";
             this.colOrden.Name = "colOrden";
+            // Mono's grid ignores EditMode = EditProgrammatically when the current cell is clicked again; the order popup edits it.
+            this.colOrden.ReadOnly = true;
             this.colOrden.ToolTipText = "Orden";
             this.colOrden.Width = 40;
             // 

@@ -104,6 +104,8 @@ namespace pelrero.controles
             this.dg.Location = new System.Drawing.Point(0, 0);
             this.dg.MultiSelect = false;
             this.dg.Name = "dg";
+            // Mono's grid ignores EditMode = EditProgrammatically when the current cell is clicked again; the score popup edits it.
+            this.dg.ReadOnly = true;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
