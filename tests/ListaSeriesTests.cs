@@ -200,6 +200,14 @@ namespace PelreroTests
                 Assert.Empty(Mensajes(() => Llamar(f, "cmdImportarColleras_Click", null, EventArgs.Empty)));
                 Assert.Equal(new[] { "C1001: caballo 1 no existe en la base de datos", "C1002: caballo 2 no existe en la base de datos",
                     "15234567-4: socio no registrado.", "16789012-1: socio no registrado." }, Campo<ListBox>(f, "listBox1").Items.Cast<string>());
+
+                // Every horse and member is there, but a later row's position is not a number: not one row is stored.
+                string csv = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "colleras.csv");
+                File.WriteAllLines(csv, new[] { "caballo1;caballo2;rut1;rut2;posicion;numero_control",
+                    string.Join(";", Caballo(), Caballo(2), Rut(Socio()), Rut(Socio()), 1, "K1"), string.Join(";", Caballo(), Caballo(2), Rut(Socio()), Rut(Socio()), "x", "K2") });
+                Archivo(Campo<OpenFileDialog>(f, "openFileDialog1"), csv, () => Llamar(f, "cmdBuscarArchivoCSV_Click", null, EventArgs.Empty));
+                Assert.Empty(Mensajes(() => Llamar(f, "cmdImportarColleras_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { "x: posición no válida." }, Campo<ListBox>(f, "listBox1").Items.Cast<string>());
                 f.Close();
             }
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM rodeo_serie_collera WHERE id_rodeo_serie = " + serie)));

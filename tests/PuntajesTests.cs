@@ -39,12 +39,15 @@ namespace PelreroTests
             using (var f = Formulario())
             {
                 var g = Grilla(f);
+                int avisos = 0;
+                g.PuntajeModificado += (p, e) => avisos++;
                 Detalle(g, 0, "colAnimal1", (0, 1), (1, 4), (8, -1));
                 Detalle(g, 1, "colAnimal1", (1, 2), (2, 1));
                 Campo<ComboBox>(f, "cmbVista").SelectedIndex = 0;
                 Total(g, 2, "colAnimal1", 5);
                 Total(g, 3, "colAnimal1", 1);
                 AssertGrilla(f, "4 3 5 1", "- - 1 -", "3 3 4");
+                Assert.Equal(4, avisos); // once a score
             }
             Assert.Equal("4 1 4 -1 | 3 - 2 - | 5 - - - | 1 - - -", Puntajes());
             Assert.Equal("1", Texto("SELECT COUNT(*) FROM rodeo_serie WHERE fecha_hora_inicio IS NOT NULL AND id_rodeo_serie = " + serie));
@@ -110,6 +113,14 @@ namespace PelreroTests
             {
                 Assert.Equal("Segundo Animal", Campo<Label>(f, "lblAnimal").Text);
                 Assert.Equal(new[] { "Esta collera no se clasificó para este animal." }, Clic(Grilla(f), 3, "colAnimal2"));
+            }
+            // A series that ran a third animal (imported, say) runs three in this Libre rodeo too.
+            Procedimiento("rodeo_serie_collera_animal_Insert", colleras[0], "3", jinetes.Split()[1], 4, null, null, null, null, null, null, null, null, null, null, null);
+            using (var f = Formulario())
+            {
+                Assert.Equal("Tercer Animal", Campo<Label>(f, "lblAnimal").Text);
+                Assert.Empty(Marcar(Grilla(f), "colAnimal3"));
+                Assert.Equal(new[] { "Esta serie corre solo 3 animales." }, Marcar(Grilla(f), "colAnimal4"));
             }
         }
 

@@ -443,6 +443,17 @@ namespace PelreroTests
             // 0 and 5 lie outside the popup's limits (1 to the 4 colleras): nothing reaches the series.
             Assert.Equal(new[] { "No puedes mover una collera al primer orden de la serie.", "No puedes modificar el orden de la primera collera de la serie." }, textos);
             Assert.Equal(4, ColleraGuardada(b)["orden"]);
+
+            // A series whose type allows order changes (Campeones) opens the popup on a row that is not flagged.
+            int campeones = Serie(rodeo, 25);
+            Collera(campeones);
+            int segunda = Collera(campeones);
+            Mensajes(() => EnSerie(rodeo, campeones, v =>
+            {
+                Llamar(v, "listaCollerasSerieRodeoDataGridView_CellClick", null,
+                    new DataGridViewCellEventArgs(Campo<DataGridViewColumn>(v, "colOrden").Index, Seleccionar(v, segunda)));
+                Popups().Single().Close();
+            }));
         }
 
         [Fact]

@@ -70,6 +70,10 @@ namespace PelreroTests
         public void ExportarSerie_EImportarlaEnOtroRodeo_LleganSerieCollerasSociosCaballosYPuntajes()
         {
             int origen = Rodeo(), serie = SerieCorrida(origen);
+            // A third animal ran: the first collera ran it, the second did not qualify for it and keeps both its scores.
+            var c = Consulta("SELECT id_rodeo_serie_collera, id_socio1 FROM rodeo_serie_collera WHERE id_rodeo_serie = " + serie + " ORDER BY orden").Rows;
+            Procedimiento("rodeo_serie_collera_animal_Insert", c[0][0], "3", c[0][1], 6, null, null, null, null, null, null, null, null, null, null, null);
+            Procedimiento("setCorrioUltimoAnimal", c[1][0], false);
             string antes = Contenido(serie), archivo = ArchivoNuevo();
             Assert.Equal(new[] { "Serie exportada exitosamente." }, EnListaSeries(origen, "cmdExportarSerie_Click", archivo));
 

@@ -414,11 +414,9 @@ namespace pelrero
                     string tipo_corredor1 = (string)this.queriesTableAdapter.getTipoCorredor(this.id_jinete1);
                     string tipo_corredor2 = (string)this.queriesTableAdapter.getTipoCorredor(this.id_jinete2);
                     string tipo_rodeo = (string)this.queriesTableAdapter.getTipoRodeo(this.id_rodeo);
-                    // IndexOf > 0 requires "Especial" to appear after the first character of the
-                    // rodeo type name. A name that starts with it does not take this branch. When
-                    // this branch does not apply, the else-if below warns unless both riders are
-                    // amateur.
-                    if (tipo_rodeo.IndexOf("Especial", StringComparison.CurrentCultureIgnoreCase) > 0
+                    // "Especial" anywhere in the rodeo type name takes this branch. When this branch
+                    // does not apply, the else-if below warns unless both riders are amateur.
+                    if (tipo_rodeo.IndexOf("Especial", StringComparison.CurrentCultureIgnoreCase) >= 0
                        && tipo_corredor1 == pelrero.Properties.Settings.Default.corredor_profesional
                        && tipo_corredor2 == pelrero.Properties.Settings.Default.corredor_profesional
                        )
@@ -488,6 +486,12 @@ namespace pelrero
                         MessageBoxIcon.Exclamation);
                     return;
                 }
+                else if (numero_colleras_jinete >= max)
+                {
+                    MessageBox.Show("El primer jinete ya se encuentra inscrito en " + max.ToString() + " colleras de esta serie.", "Pelrero",
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 else if (numero_colleras_jinete >= 1)
                 {
                     string mensaje = "El primer jinete ya se encuentra inscrito en otra collera. Desea inscribir este jinete de todas formas?";
@@ -511,6 +515,12 @@ namespace pelrero
                 {
                     MessageBox.Show("El segundo jinete ya esta inscrito con otra collera en esta serie.", "Pelrero", MessageBoxButtons.OK,
                         MessageBoxIcon.Exclamation);
+                    return;
+                }
+                else if (numero_colleras_jinete >= max)
+                {
+                    MessageBox.Show("El segundo jinete ya se encuentra inscrito en " + max.ToString() + " colleras de esta serie.", "Pelrero",
+                        MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
                 else if (numero_colleras_jinete >= 1)

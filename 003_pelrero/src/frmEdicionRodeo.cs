@@ -883,7 +883,7 @@ namespace pelrero
                     return -1;
                 }
                 DataRowView drvSelected = (DataRowView)this.listaClubesAsociacionBindingSource[clubARIndex];
-                int columnIndex = pelreroDataSet.prm_tipo_rodeo.id_tipo_rodeoColumn.Ordinal;
+                int columnIndex = pelreroDataSet.listaClubesAsociacion.id_clubColumn.Ordinal;
                 id_club = (int)drvSelected.Row.ItemArray[columnIndex];
             }
             catch { }

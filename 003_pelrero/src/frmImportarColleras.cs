@@ -81,6 +81,7 @@ namespace pelrero
 
         private void cmdImportarColleras_Click(object sender, EventArgs e)
         {
+            StreamReader reader = null;
             try
             {
                 this.listBox1.Items.Clear();
@@ -94,10 +95,10 @@ namespace pelrero
                     MessageBox.Show("Debe seleccionar el archivo CSV.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
-                // First pass: only looks up horses and members and lists every problem; nothing is
-                // written. The file is read again for inserts only when this pass found no
-                // problem.
-                StreamReader reader = new StreamReader(this._archivo_csv);
+                // First pass: only looks up horses and members, checks the positions and lists every
+                // problem; nothing is written. The file is read again for inserts only when this pass
+                // found no problem.
+                reader = new StreamReader(this._archivo_csv);
                 string linea = "";
                 string[] campos = null;
                 int numeroLinea = 0;
@@ -121,6 +122,12 @@ namespace pelrero
                             string rutSocio2 = campos[3];
                             string posicionTexto = campos[4];
                             string numeroControl = campos[5];
+                            int posicionValida;
+                            if (!int.TryParse(posicionTexto, out posicionValida))
+                            {
+                                this.listBox1.Items.Add(posicionTexto + ": posición no válida.");
+                                hayErrores = true;
+                            }
                             // Horse names are looked up exactly as written, without trimming.
                             if (new pelreroDataSetTableAdapters.getCaballoTableAdapter().GetData(caballo1).Count == 0)
                             {
@@ -194,8 +201,7 @@ namespace pelrero
                                 string caballo2 = campos[1];
                                 string rutSocio1 = campos[2];
                                 string rutSocio2 = campos[3];
-                                // The position is parsed only in this pass. A non-integer value
-                                // throws and is reported through the outer handler.
+                                // The first pass has found the position to be an integer.
                                 int posicion = int.Parse(campos[4]);
                                 string numeroControl = campos[5];
                                 int rut = int.Parse(rutSocio1.Substring(0, rutSocio1.IndexOf("-")));
@@ -252,16 +258,26 @@ namespace pelrero
                 MessageBox.Show("Error al importar CSV", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Utils.ErrorLog("Error importando CSV colleras", exception);
             }
+            finally
+            {
+                // Closes the file of the pass that threw; closing it again is harmless.
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+            }
         }
 
         private void cmdVerEjemplo_Click(object sender, EventArgs e)
         {
-            // Opens the sample file in Excel. Both names are passed as written, without a path.
+            // Opens the sample file in Excel. Both names are passed as written, without a path; the
+            // sample is found in the program's folder, whatever folder a file dialog left current.
             Process process = new Process();
             ProcessStartInfo info = new ProcessStartInfo
             {
                 FileName = "excel.exe",
-                Arguments = "ejemplo.csv"
+                Arguments = "ejemplo.csv",
+                WorkingDirectory = Application.StartupPath
             };
             process.StartInfo = info;
             process.Start();

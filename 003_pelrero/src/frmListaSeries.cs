@@ -95,7 +95,7 @@ namespace pelrero
         {
             frmModificarSerie ventana = new frmModificarSerie();
             int idRodeoSerie = getIdSerieSeleccionada();
-            if (idRodeoSerie == -1) { return; }
+            if (idRodeoSerie == -1) { ventana.Dispose(); return; }
             ventana.setIdRodeoSerie(idRodeoSerie);
             ventana.setIdRodeo(this.id_rodeo);
             ventana.ShowDialog(this);
@@ -170,14 +170,15 @@ namespace pelrero
                 }
                 listaSeriesRodeoTableAdapter.Fill(this.pelreroDataSet.listaSeriesRodeo, this.id_rodeo);
                 // If the list shrank, for example after deleting the last row, the saved index is
-                // out of range. The throw is caught and the grid keeps whatever row Fill left
-                // current.
-                if (currentRow != -1)
+                // out of range, and the grid keeps whatever row Fill left current.
+                if (currentRow != -1 && currentRow < listaSeriesRodeoDataGridView.RowCount)
                 {
                     listaSeriesRodeoDataGridView.CurrentCell = listaSeriesRodeoDataGridView[0, currentRow];
                 }
             }
-            catch { 
+            catch (Exception ex)
+            {
+                Utils.MessageBoxErr("Error al actualizar el listado de series.", ex);
             }                   
         }
 
@@ -227,6 +228,7 @@ namespace pelrero
                 // The query result is cast to bool, so a null or DBNull result throws and is
                 // reported as an export error.
                 bool adapt_campeones = (bool)query.esSerieCampeones(id_rodeo_serie);
+                query.Dispose();
                 if (adapt_campeones)
                 {
                     MessageBox.Show("Las series de Campeones no se pueden exportar.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -322,6 +324,7 @@ namespace pelrero
             QueriesTableAdapter q = new QueriesTableAdapter();
             // A DBNull result means this rodeo has no record yet for that rein-handling type.
             object id_mrienda = q.getIdMovRienda(this.id_rodeo, mr.tipo_mrienda.id_tipo_mrienda);
+            q.Dispose();
             if(id_mrienda.Equals(DBNull.Value))
             {
                 if(MessageBox.Show("Este rodeo no tiene un Movimiento a la Rienda " + mr.tipo_mrienda.glosa_tipo_mrienda + ".\nDesea crear uno ahora?", 
@@ -330,6 +333,7 @@ namespace pelrero
                     frmEdicionMRienda ven = new frmEdicionMRienda();
                     ven.mrienda = mr;
                     ven.ShowDialog(this);
+                    ven.Dispose();
                     // The viewer opens only when the edit window reports a record was created.
                     // Otherwise mr is passed on as that window left it.
                     if (ven.mrienda_creado == false)
@@ -385,6 +389,7 @@ namespace pelrero
                 frmSelloDeRaza ven = new frmSelloDeRaza();
                 ven.id_rodeo = this.id_rodeo;
                 ven.ShowDialog(this);
+                ven.Dispose();
             }
             catch (Exception ex)
             {
@@ -438,6 +443,7 @@ namespace pelrero
             {
                 frmAutenticacionFederacion ven = new frmAutenticacionFederacion();
                 ven.ShowDialog(this);
+                ven.Dispose();
             }
             
             if (fed.UsuarioAutenticado())
@@ -446,6 +452,7 @@ namespace pelrero
                 ven.id_rodeo = this.id_rodeo;
                 ven.id_tipo_rodeo = this._id_tipo_rodeo;
                 ven.ShowDialog(this);
+                ven.Dispose();
             }
             
         }

@@ -127,6 +127,7 @@ namespace pelrero
                 buscarcaballo.ShowDialog(this);
 
                 String codigo_caballo = buscarcaballo.getCodigoCaballo();
+                buscarcaballo.Dispose();
 
                 if (!String.IsNullOrEmpty(codigo_caballo))
                 {
@@ -171,6 +172,7 @@ namespace pelrero
 
                 int id_socio = buscarsocio.getIdSocioSeleccionado();
                 String numero_socio = buscarsocio.getNumeroSocioSeleccionado();
+                buscarsocio.Dispose();
 
                 if (id_socio > 0)
                 {

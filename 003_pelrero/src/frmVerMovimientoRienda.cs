@@ -313,11 +313,9 @@ namespace pelrero
 		bool esCorredorRetirado(int id_corredor)
 		{
 			bool retirado = false;
-			try
-			{
-				pelreroDataSetTableAdapters.QueriesTableAdapter qta = new pelreroDataSetTableAdapters.QueriesTableAdapter();
-				retirado = (bool)qta.esCorredorRetirado( id_corredor );
-			}catch{ retirado = false; }
+			// A failed query reaches the caller, which reports it and does nothing more.
+			pelreroDataSetTableAdapters.QueriesTableAdapter qta = new pelreroDataSetTableAdapters.QueriesTableAdapter();
+			retirado = (bool)qta.esCorredorRetirado( id_corredor );
 			return retirado;
 		}
 		

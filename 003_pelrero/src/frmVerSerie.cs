@@ -462,6 +462,7 @@ namespace pelrero
             f.setIdRodeoSerie(this.id_rodeo_serie);
             f.setTipoRodeo(tipoRodeo);
             f.ShowDialog(this);
+            f.Dispose();
             f = null;
             actualizarDatosColleras();
             checkColoresOrdenColleras();
@@ -966,10 +967,11 @@ namespace pelrero
             }
             try
             {
-                // Users who are not federation users may change the order only in the
-                // FINAL_DEL_CRIADORES champions series or on rows flagged for minimum distance.
+                // Unless the series allows order changes (always for federation users), the order
+                // may change only in the FINAL_DEL_CRIADORES champions series or on rows flagged
+                // for minimum distance.
                 if ((this._tipo_rodeo != TIPO_RODEO.FINAL_DEL_CRIADORES || this._tipo_serie != TIPO_SERIE.CAMPEONES) &&
-                    !this.colleras_orden_invalido.Contains(e.RowIndex) && !usuario_federacion)
+                    !this.colleras_orden_invalido.Contains(e.RowIndex) && !this.permite_serie_modificar_orden)
                 {
                     return;
                 }

@@ -8,8 +8,8 @@ namespace Data
 {
     /// <summary>
     /// Bulk-loads horse records through one stored procedure call. Failures are never rethrown;
-    /// callers must check CodigoError, MsgUsuario and MsgNativo after the call, which stay set
-    /// until reassigned.
+    /// callers must check CodigoError, MsgUsuario and MsgNativo after the call, which each call
+    /// sets anew.
     /// </summary>
     public class NewCaballoDAC
     {
@@ -50,6 +50,10 @@ namespace Data
         /// <param name="caballos">Caballos a insertar</param>
         public void ins_caballos_new_full(List<NewCaballo> caballos)
         {
+            // A call that succeeds reports no error left by an earlier one.
+            CodigoError = 0;
+            MsgUsuario = "";
+            MsgNativo = "";
             try
             {
                 using (SqlConnection cnn = new SqlConnection(cnnString))

@@ -49,6 +49,10 @@ namespace Data
         /// <param name="socios">Socios a insertar</param>
         public void ins_socios_new_full(List<NewSocio> socios)
         {
+            // A call that succeeds reports no error left by an earlier one.
+            CodigoError = 0;
+            MsgUsuario = "";
+            MsgNativo = "";
             try
             {
                 using (SqlConnection cnn = new SqlConnection(cnnString))

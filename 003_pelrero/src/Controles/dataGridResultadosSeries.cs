@@ -220,7 +220,7 @@ namespace pelrero.Controles {
                     } else if (pelrero.rodeo.Rodeo.esClasificatorio(_tipo_rodeo)) {
                         this.max_animales_serie = 3;
                     } else {
-                        this.max_animales_serie = 2;
+                        this.max_animales_serie = serie_corre_tercer_animal ? 3 : 2;
                     }
                 } else {
                     this.max_animales_serie = 4;
@@ -1480,7 +1480,6 @@ namespace pelrero.Controles {
                             pelrero.util.Utils.ErrorLog("Error enviando puntajes.", ex);
                         }
                     }
-                    PuntajeModificado(puntaje1, this.estado_serie);
                 };
                 popup.Closed += eventoClosed;
                 popup.Show(dg, rect); //muestra pop_up con campos para ingresar puntaje

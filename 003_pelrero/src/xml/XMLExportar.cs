@@ -50,44 +50,46 @@ namespace pelrero.xml
         }
 
         /// <summary>
-        /// The writer is not in a using block, so an exception in the data lookups leaves the file
-        /// open and the encoding step cannot run. The root element is closed by hand and
+        /// The writer is in a using block, so an exception in the data lookups still closes the
+        /// file; the encoding step does not run then. The root element is closed by hand and
         /// WriteEndDocument is not called.
         /// </summary>
         public void exportarXMLSerie_(int id_rodeo_serie, string ruta_archivo)
         {
-            var tw = new XmlTextWriter(ruta_archivo, XML_ENCODING);
-            // Both lookups take row [0]; an unknown rodeo or series id throws
-            // IndexOutOfRangeException after the output file has already been created.
-            var fila_rodeo = new pelreroDataSetTableAdapters.getRodeoTableAdapter()
-                .GetData(id_rodeo)[0];
-            var fila_serie = new pelreroDataSetTableAdapters.getSerieTableAdapter()
-                .GetData(id_rodeo_serie)[0];
-            // Comenzamos el XML
-            tw.WriteStartDocument();
-            // Indicamos que queremos un texto bonito
-            // bonito quiere decir con indentación y saltos de linea
-            tw.Formatting = Formatting.Indented;
-            tw.WriteStartElement("rodeo");
-            // informacion de exportacion
-            escribirInfoExportacion(tw, TIPO_EXPORT.TIPO_SERIE);
-            tw.WriteElementString("id_rodeo", fila_rodeo.id_rodeo.ToString());
-            tw.WriteElementString("tipo_rodeo", fila_rodeo.tipo_rodeo.ToString());
-            // In this export the start is written as one value with date and time; the full export
-            // splits it into fecha_inicio and hora_inicio.
-            tw.WriteElementString("fecha_inicio", fila_rodeo.fecha_inicio.ToString("yyyyMMdd HH:mm"));
-            tw.WriteElementString("id_asociacion", fila_rodeo.Isid_asociacionNull()
-                ? ""
-                : fila_rodeo.id_asociacion.ToString());
-            tw.WriteElementString("id_club", fila_rodeo.Isid_clubNull() ? "" : fila_rodeo.id_club.ToString());
-            tw.WriteStartElement("series");
-            tw.WriteAttributeString("cantidad", "1");
-            agregarSerie(tw, fila_serie, fila_rodeo);
-            tw.WriteEndElement();
-            tw.WriteEndElement();
-            //Volcamos todo lo que queda en el XmlTextWriter al archivo
-            tw.Flush();
-            tw.Close();
+            using (var tw = new XmlTextWriter(ruta_archivo, XML_ENCODING))
+            {
+                // Both lookups take row [0]; an unknown rodeo or series id throws
+                // IndexOutOfRangeException after the output file has already been created.
+                var fila_rodeo = new pelreroDataSetTableAdapters.getRodeoTableAdapter()
+                    .GetData(id_rodeo)[0];
+                var fila_serie = new pelreroDataSetTableAdapters.getSerieTableAdapter()
+                    .GetData(id_rodeo_serie)[0];
+                // Comenzamos el XML
+                tw.WriteStartDocument();
+                // Indicamos que queremos un texto bonito
+                // bonito quiere decir con indentación y saltos de linea
+                tw.Formatting = Formatting.Indented;
+                tw.WriteStartElement("rodeo");
+                // informacion de exportacion
+                escribirInfoExportacion(tw, TIPO_EXPORT.TIPO_SERIE);
+                tw.WriteElementString("id_rodeo", fila_rodeo.id_rodeo.ToString());
+                tw.WriteElementString("tipo_rodeo", fila_rodeo.tipo_rodeo.ToString());
+                // In this export the start is written as one value with date and time; the full export
+                // splits it into fecha_inicio and hora_inicio.
+                tw.WriteElementString("fecha_inicio", fila_rodeo.fecha_inicio.ToString("yyyyMMdd HH:mm"));
+                tw.WriteElementString("id_asociacion", fila_rodeo.Isid_asociacionNull()
+                    ? ""
+                    : fila_rodeo.id_asociacion.ToString());
+                tw.WriteElementString("id_club", fila_rodeo.Isid_clubNull() ? "" : fila_rodeo.id_club.ToString());
+                tw.WriteStartElement("series");
+                tw.WriteAttributeString("cantidad", "1");
+                agregarSerie(tw, fila_serie, fila_rodeo);
+                tw.WriteEndElement();
+                tw.WriteEndElement();
+                //Volcamos todo lo que queda en el XmlTextWriter al archivo
+                tw.Flush();
+                tw.Close();
+            }
         }
 
         /// <summary>
@@ -642,8 +644,8 @@ namespace pelrero.xml
 
 
                 // Works out which animal number counts as the last one: champions series always 4;
-                // otherwise a complete rodeo 4, a qualifying rodeo 3, any other 2. The
-                // third-animal flag sets 3 but the switch below always overwrites it.
+                // otherwise a complete rodeo 4, a qualifying rodeo 3, any other 3 when the series
+                // runs a third animal and 2 when it does not.
                 if (tipo_serie != TIPO_SERIE.CAMPEONES)
                 {
                     if (any_third_animal_is_running)
@@ -663,7 +665,7 @@ namespace pelrero.xml
                             }
                             else
                             {
-                                any_last_animal = 2;
+                                any_last_animal = any_third_animal_is_running ? 3 : 2;
                             }
 
                             break;

@@ -79,7 +79,20 @@ namespace pelrero.xml
             s.IsNormalized();
 
             //Decodificar
-            byte[] decoded = Convert.FromBase64String(s);
+            byte[] decoded;
+            try
+            {
+                decoded = Convert.FromBase64String(s);
+            }
+            catch
+            {
+                // Not base64: the files are closed and the temp file, whose path no caller gets,
+                // is removed.
+                sr.Close();
+                swTemp.Close();
+                File.Delete(temp);
+                throw;
+            }
             // Whitespace or line breaks in the base64 text are allowed by FromBase64String. Any
             // other invalid character throws a FormatException, which stops the import before
             // anything is written to the database.
