@@ -219,8 +219,8 @@ namespace pelrero.Controles {
                         this.max_animales_serie = 4;
                     } else if (pelrero.rodeo.Rodeo.esClasificatorio(_tipo_rodeo)) {
                         this.max_animales_serie = 3;
-                    } else {
-                        this.max_animales_serie = serie_corre_tercer_animal ? 3 : 2;
+                    } else if (!serie_corre_tercer_animal) {
+                        this.max_animales_serie = 2;
                     }
                 } else {
                     this.max_animales_serie = 4;

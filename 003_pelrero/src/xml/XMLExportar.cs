@@ -663,9 +663,9 @@ namespace pelrero.xml
                             {
                                 any_last_animal = 3;
                             }
-                            else
+                            else if (!any_third_animal_is_running)
                             {
-                                any_last_animal = any_third_animal_is_running ? 3 : 2;
+                                any_last_animal = 2;
                             }
 
                             break;
