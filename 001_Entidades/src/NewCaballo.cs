@@ -3,12 +3,12 @@ using System.Security.Cryptography;
 namespace Entidades
 {
     // REEMPLAZO TABLA CABALLO
+    /// <summary>
+    /// Replaces the horse table. Unset text fields stay null, while id_sexo and
+    /// UltimaModificacion default to 0.
+    /// </summary>
     public class NewCaballo
     {
-        /// <summary>
-        /// Replaces the horse table. Unset text fields stay null, while id_sexo and
-        /// UltimaModificacion default to 0.
-        /// </summary>
         public string codigo { get; set; }
         public string nombre { get; set; }
         public string criadero { get; set; }

@@ -1,12 +1,12 @@
 namespace Entidades
 {
     // REEMPLAZO TABLA SOCIO
+    /// <summary>
+    /// Replaces the member table, shaped like NewCaballo: the local member's fields, then
+    /// the provenance fields.
+    /// </summary>
     public class NewSocio
     {
-        /// <summary>
-        /// Replaces the member table, shaped like NewCaballo: the local member's fields, then
-        /// the provenance fields.
-        /// </summary>
         public int id_socio { get; set; }
         public int rut { get; set; }
         public string dv { get; set; }

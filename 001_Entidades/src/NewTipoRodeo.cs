@@ -1,10 +1,10 @@
 namespace Entidades
 {
+    /// <summary>
+    /// Unset numeric fields default to 0 and activo defaults to false.
+    /// </summary>
     public class NewTipoRodeo
     {
-        /// <summary>
-        /// Unset numeric fields default to 0 and activo defaults to false.
-        /// </summary>
         public int id_tipo_rodeo { get; set; }
         public string glosa { get; set; }
         public string origen_jinetes { get; set; }
