@@ -49,8 +49,7 @@ namespace ConsumirServicios
                 // it after a list call, not after them.
                 CodigoError = 0;
 
-                var Objeto = JsonConvert.DeserializeObject<List<Entidades.NewCaballo>>(response.Content);
-                return Objeto;
+                return JsonConvert.DeserializeObject<List<Entidades.NewCaballo>>(response.Content);
             }
             catch (Exception ex)
             {

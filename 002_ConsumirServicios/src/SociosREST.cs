@@ -46,8 +46,7 @@ namespace ConsumirServicios
                 // Cleared before parsing, so a parse failure still ends with 10.
                 CodigoError = 0;
 
-                var Objeto = JsonConvert.DeserializeObject<List<Entidades.NewSocio>>(response.Content);
-                return Objeto;
+                return JsonConvert.DeserializeObject<List<Entidades.NewSocio>>(response.Content);
             }
             catch (Exception ex)
             {
