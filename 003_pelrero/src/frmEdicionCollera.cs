@@ -284,9 +284,9 @@ namespace pelrero
                 bool resultado = (bool)this.queriesTableAdapter.esCaballoValidoParaSerie(this.id_rodeo_serie, this.cod_caballo1);
                 if (resultado == false)
                 {
-                    string tipo_serie_jinas = (string)this.queriesTableAdapter.getTipoSerie(this.id_rodeo_serie);
+                    string nombre_tipo_serie = (string)this.queriesTableAdapter.getTipoSerie(this.id_rodeo_serie);
                     DialogResult res = MessageBox.Show("El sexo del caballo codigo " + this.cod_caballo1 + " no es válido para correr en la serie " +
-                        tipo_serie_jinas + ". Seguro desea continuar?",
+                        nombre_tipo_serie + ". Seguro desea continuar?",
                         "Pelrero",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (res == DialogResult.No)
@@ -297,9 +297,9 @@ namespace pelrero
                 resultado = (bool)this.queriesTableAdapter.esCaballoValidoParaSerie(this.id_rodeo_serie, this.cod_caballo2);
                 if (resultado == false)
                 {
-                    string tipo_serie_jinas = (string)this.queriesTableAdapter.getTipoSerie(this.id_rodeo_serie);
+                    string nombre_tipo_serie = (string)this.queriesTableAdapter.getTipoSerie(this.id_rodeo_serie);
                     DialogResult res = MessageBox.Show("El sexo del caballo codigo " + this.cod_caballo2 + " no es válido para correr en la serie " +
-                        tipo_serie_jinas + ". Seguro desea continuar?",
+                        nombre_tipo_serie + ". Seguro desea continuar?",
                         "Pelrero",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                     if (res == DialogResult.No)
@@ -470,7 +470,6 @@ namespace pelrero
                 int max = pelrero.Properties.Settings.Default.max_jinetes_repetidos;
                 if (max_inscripciones_serie.HasValue)
                 {
-                    max_inscripciones_serie = pelrero.rodeo.Rodeo.maxNumeroInscripcionesSerie(this._tipo_rodeo);
                     max = max_inscripciones_serie.Value;
                 }
 
@@ -539,7 +538,7 @@ namespace pelrero
                 // A horse already entered with another collera in this series is always a hard
                 // stop; no override is offered.
                 bool caballo_inscrito = (bool)this.queriesTableAdapter.esCaballoRegistradoSerie(this.id_rodeo_serie,
-                       this.id_rodeo_serie_collera, (string)this.cod_caballo1);
+                       this.id_rodeo_serie_collera, this.cod_caballo1);
                 if (caballo_inscrito)
                 {
                     MessageBox.Show("El caballo código " + this.cod_caballo1 + " ya está inscrito con otra collera en esta serie.",
@@ -600,7 +599,7 @@ namespace pelrero
                         this.cod_caballo1,
                         this.cod_caballo2,
                         this.chkColleraInvitada.Checked,
-                        this.radPrimerJinete.Checked ? (Nullable<int>)this.id_jinete1 : (Nullable<int>)this.id_jinete2,
+                        this.radPrimerJinete.Checked ? this.id_jinete1 : this.id_jinete2,
                         corral_criadero_to_db,
                         this.chkCorrePorPremios.Checked);
                 }
@@ -793,8 +792,7 @@ namespace pelrero
             try
             {
                 int indice_columna_id_socio = this.pelreroDataSet1.getSocioPorRut.id_socioColumn.Ordinal;
-                int id_socio = (int)((System.Data.DataRowView)this.getSocio1PorRutBindingSource.Current).Row.ItemArray[indice_columna_id_socio];
-                return id_socio;
+                return (int)((System.Data.DataRowView)this.getSocio1PorRutBindingSource.Current).Row.ItemArray[indice_columna_id_socio];
             }
             catch
             {
@@ -807,8 +805,7 @@ namespace pelrero
             try
             {
                 int indice_columna_id_socio = this.pelreroDataSet2.getSocioPorRut.id_socioColumn.Ordinal;
-                int id_socio = (int)((System.Data.DataRowView)this.getSocio2PorRutBindingSource.Current).Row.ItemArray[indice_columna_id_socio];
-                return id_socio;
+                return (int)((System.Data.DataRowView)this.getSocio2PorRutBindingSource.Current).Row.ItemArray[indice_columna_id_socio];
             }
             catch
             {
