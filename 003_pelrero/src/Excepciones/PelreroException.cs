@@ -15,7 +15,7 @@ namespace pelrero.Excepciones
 		}
 
 		/// <summary>
-		/// Starts as ERROR, but every shown constructor overwrites it with the given level;
+		/// Starts as ERROR, but the constructor overwrites it with the given level;
 		/// setNivelAlerta can change it after creation.
 		/// </summary>
 		private PelreroNivelAlerta nivel_alerta = PelreroNivelAlerta.ERROR;

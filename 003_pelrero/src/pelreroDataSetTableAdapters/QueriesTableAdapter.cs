@@ -87,7 +87,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[9].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -98,7 +98,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -134,7 +134,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[3].Value = cod_animal;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -145,7 +145,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -165,7 +165,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -176,7 +176,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -204,7 +204,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[2].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -215,7 +215,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -243,7 +243,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[2].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -254,7 +254,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -282,7 +282,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[2].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -293,7 +293,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -425,7 +425,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[15].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -436,7 +436,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -536,7 +536,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[11].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -547,7 +547,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -655,7 +655,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[12].Value = dv_jurado;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -666,7 +666,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -774,7 +774,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[12].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -785,7 +785,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -805,7 +805,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -816,7 +816,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -836,7 +836,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -847,7 +847,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -867,7 +867,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -878,7 +878,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -898,7 +898,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -909,7 +909,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -929,7 +929,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -940,7 +940,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -960,7 +960,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -971,7 +971,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
@@ -991,7 +991,7 @@ namespace pelrero.pelreroDataSetTableAdapters
                 command.Parameters[1].Value = DBNull.Value;
             }
 
-            ConnectionState state = command.Connection.State;
+            ConnectionState previousConnectionState = command.Connection.State;
             if ((command.Connection.State & ConnectionState.Open) != ConnectionState.Open)
             {
                 command.Connection.Open();
@@ -1002,7 +1002,7 @@ namespace pelrero.pelreroDataSetTableAdapters
             }
             finally
             {
-                if (state == ConnectionState.Closed)
+                if (previousConnectionState == ConnectionState.Closed)
                 {
                     command.Connection.Close();
                 }
