@@ -114,7 +114,7 @@ namespace pelrero
                 DateTime? termino = this.dtpTermino.Checked ? (DateTime?)this.dtpTermino.Value : null;
                 if (this.id_rodeo_serie == -1)
                 {
-                    this.id_rodeo_serie = (int)new insertarSerieTableAdapter().GetData(this.id_rodeo, id_serie, delegado, secretario, jurado,
+                    this.id_rodeo_serie = new insertarSerieTableAdapter().GetData(this.id_rodeo, id_serie, delegado, secretario, jurado,
                         rut_jurado, dv_jurado, inicio, termino, null, false, premios, this.chkCorreDesempate.Checked, false,
                         this.chkCorrenTodas.Checked)[0].id_rodeo_serie;
                 }

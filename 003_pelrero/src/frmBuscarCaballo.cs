@@ -47,8 +47,8 @@ namespace pelrero
             {
                 return;
             }
-            int ic = this.pelreroDataSet.listaCaballos.codigoColumn.Ordinal;
-            this.codigo_caballo = (string)((DataRowView)this.listaCaballosBindingSource.Current).Row.ItemArray[ic];
+            int col_codigo = this.pelreroDataSet.listaCaballos.codigoColumn.Ordinal;
+            this.codigo_caballo = (string)((DataRowView)this.listaCaballosBindingSource.Current).Row.ItemArray[col_codigo];
             this.Close();
         }
 

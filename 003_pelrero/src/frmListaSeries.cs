@@ -39,25 +39,25 @@ namespace pelrero
                 // indexing throws into the catch below: every id field keeps its default, the
                 // series list is not filled, and the form is never registered as a listener.
                 this.getRodeoTableAdapter.Fill(this.pelreroDataSet.getRodeo, this.id_rodeo);
-                int ic = this.pelreroDataSet.getRodeo.id_sistema_rodeoColumn.Ordinal;
-                int ic2 = this.pelreroDataSet.getRodeo.id_clubColumn.Ordinal;
-                int ic3 = this.pelreroDataSet.getRodeo.id_asociacionColumn.Ordinal;
+                int col_id_sistema_rodeo = this.pelreroDataSet.getRodeo.id_sistema_rodeoColumn.Ordinal;
+                int col_id_club = this.pelreroDataSet.getRodeo.id_clubColumn.Ordinal;
+                int col_id_asociacion = this.pelreroDataSet.getRodeo.id_asociacionColumn.Ordinal;
                 // Only the club may be DBNull; the rodeo is still usable and -1 marks "no club"
                 // for the screens opened from here. The association, system and type values are
                 // cast directly, so DBNull in any of them throws into the catch.
-                if (this.pelreroDataSet.getRodeo.Rows[0].ItemArray[ic2] == DBNull.Value)
+                if (this.pelreroDataSet.getRodeo.Rows[0].ItemArray[col_id_club] == DBNull.Value)
                 {
                     MessageBox.Show("Rodeo sin club asociado.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this._IdClubRodeo = -1;
                 }
                 else
                 {
-                    this._IdClubRodeo = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[ic2];
+                    this._IdClubRodeo = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[col_id_club];
                 }
-                this._IdAsociacion = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[ic3];
-                this._id_sistema_rodeo = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[ic];
-                ic = this.pelreroDataSet.getRodeo.tipo_rodeoColumn.Ordinal;
-                this._id_tipo_rodeo = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[ic];
+                this._IdAsociacion = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[col_id_asociacion];
+                this._id_sistema_rodeo = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[col_id_sistema_rodeo];
+                int col_tipo_rodeo = this.pelreroDataSet.getRodeo.tipo_rodeoColumn.Ordinal;
+                this._id_tipo_rodeo = (int)this.pelreroDataSet.getRodeo.Rows[0].ItemArray[col_tipo_rodeo];
 
                 // The listener is added only after both fills succeed, so a failed load never
                 // receives series-change notifications. FormClosing removes it either way.
@@ -121,10 +121,10 @@ namespace pelrero
                 {
                     return -1;
                 }
-                int ic = this.pelreroDataSet.listaSeriesRodeo.id_rodeo_serieColumn.Ordinal;
+                int col_id_rodeo_serie = this.pelreroDataSet.listaSeriesRodeo.id_rodeo_serieColumn.Ordinal;
                 // The id is read by ordinal from the bound row, not from a grid cell, because the
                 // grid shows no id column.
-                id_rodeo_serie = (int)((DataRowView)this.listaSeriesRodeoBindingSource.Current).Row.ItemArray[ic];
+                id_rodeo_serie = (int)((DataRowView)this.listaSeriesRodeoBindingSource.Current).Row.ItemArray[col_id_rodeo_serie];
             }
             catch { }
             return id_rodeo_serie;
@@ -227,9 +227,9 @@ namespace pelrero
                 QueriesTableAdapter query = new QueriesTableAdapter();
                 // The query result is cast to bool, so a null or DBNull result throws and is
                 // reported as an export error.
-                bool adapt_campeones = (bool)query.esSerieCampeones(id_rodeo_serie);
+                bool es_serie_campeones = (bool)query.esSerieCampeones(id_rodeo_serie);
                 query.Dispose();
-                if (adapt_campeones)
+                if (es_serie_campeones)
                 {
                     MessageBox.Show("Las series de Campeones no se pueden exportar.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

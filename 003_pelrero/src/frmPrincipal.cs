@@ -45,8 +45,8 @@ namespace pelrero
             {
                 return -1;
             }
-            int ic = this.pelreroDataSet.listaRodeos.id_rodeoColumn.Ordinal;
-            return (int)((DataRowView)this.listaRodeosBindingSource.Current).Row.ItemArray[ic];
+            int col_id_rodeo = this.pelreroDataSet.listaRodeos.id_rodeoColumn.Ordinal;
+            return (int)((DataRowView)this.listaRodeosBindingSource.Current).Row.ItemArray[col_id_rodeo];
         }
 
         private void cmdNuevoRodeo_Click(object sender, EventArgs e)

@@ -30,9 +30,9 @@ namespace pelrero
         private int MIN_COLLERAS_SERIE = pelrero.Properties.Settings.Default.minimo_colleras_serie;
         private int MIN_DISTANCIA_COLLERAS = Properties.Settings.Default.min_distancia_colleras;
         /// <summary>
-        /// Holds grid row indexes whose order cell is shown in red. CellClick lets users who are
-        /// not federation users reorder only these rows, except in the FINAL_DEL_CRIADORES
-        /// champions case.
+        /// Holds grid row indexes whose order cell is shown in red. Unless the series allows order
+        /// changes (always for federation users), CellClick lets users reorder only these rows,
+        /// except in the FINAL_DEL_CRIADORES champions case.
         /// </summary>
         private ArrayList colleras_orden_invalido = new ArrayList();
         private TIPO_RODEO _tipo_rodeo = TIPO_RODEO.TIPO_INVALIDO;
@@ -183,10 +183,10 @@ namespace pelrero
             {
                 DataGridViewRow fila_collera = this.listaCollerasSerieRodeoDataGridView.Rows[i];
                 DataRowView rowview = (DataRowView)fila_collera.DataBoundItem;
-                DataRow cliente_row = rowview.Row;
+                DataRow collera_row = rowview.Row;
                 // A non-null value in the withdrawn column means the team is withdrawn. Only
                 // withdrawn rows are restyled here. Other rows keep the style they already had.
-                int retirada = (cliente_row.ItemArray[index_retiro] == DBNull.Value) ? (0) : (1);
+                int retirada = (collera_row.ItemArray[index_retiro] == DBNull.Value) ? (0) : (1);
                 if (retirada == 1)
                 {
                     marcarFilaColleraRetirada(fila_collera);
@@ -271,8 +271,7 @@ namespace pelrero
                 // sort last. With an empty grid the index is -1, the access throws, the error is
                 // logged and false is returned.
                 int row_idx = this.listaCollerasSerieRodeoDataGridView.Rows.Count - 1;
-                bool extra = (bool)((DataRowView)this.listaCollerasSerieRodeoDataGridView.Rows[row_idx].DataBoundItem).Row.ItemArray[col_extra];
-                return extra;
+                return (bool)((DataRowView)this.listaCollerasSerieRodeoDataGridView.Rows[row_idx].DataBoundItem).Row.ItemArray[col_extra];
             }
             catch (Exception e)
             {
@@ -285,8 +284,7 @@ namespace pelrero
             try
             {
                 int col_extra = this.pelreroDataSet.listaCollerasSerieRodeo.extra_campeonesColumn.Ordinal;
-                bool extra = (bool)((DataRowView)this.listaCollerasSerieRodeoDataGridView.Rows[fila_collera].DataBoundItem).Row.ItemArray[col_extra];
-                return extra;
+                return (bool)((DataRowView)this.listaCollerasSerieRodeoDataGridView.Rows[fila_collera].DataBoundItem).Row.ItemArray[col_extra];
             }
             catch (Exception e)
             {
@@ -482,9 +480,9 @@ namespace pelrero
                     if (fila.Selected)
                     {
                         DataRowView rowview = (DataRowView)fila.DataBoundItem;
-                        DataRow cliente_row = rowview.Row;
+                        DataRow collera_row = rowview.Row;
                         int idx_col_id_rodeo_serie_collera = this.pelreroDataSet.listaCollerasSerieRodeo.id_rodeo_serie_colleraColumn.Ordinal;
-                        id_rodeo_serie_collera = (int)cliente_row.ItemArray[idx_col_id_rodeo_serie_collera];
+                        id_rodeo_serie_collera = (int)collera_row.ItemArray[idx_col_id_rodeo_serie_collera];
                         break;
                     }
                 }
@@ -524,8 +522,8 @@ namespace pelrero
                 {
                     DataGridViewRow fila_collera = this.listaCollerasSerieRodeoDataGridView.Rows[i];
                     DataRowView rowview = (DataRowView)fila_collera.DataBoundItem;
-                    DataRow cliente_row = rowview.Row;
-                    if ((int)cliente_row.ItemArray[col_id_rodeo_serie_collera] == id_rodeo_serie_collera)
+                    DataRow collera_row = rowview.Row;
+                    if ((int)collera_row.ItemArray[col_id_rodeo_serie_collera] == id_rodeo_serie_collera)
                     {
                         // Cell 1 is used because a row needs a visible cell to become current.
                         this.listaCollerasSerieRodeoDataGridView.CurrentCell = fila_collera.Cells[1];
@@ -755,8 +753,8 @@ namespace pelrero
         private void cmdVerResultados_Click(object sender, EventArgs e)
         {
             //Verificar que la serie esté cerrada
-            getSerieTableAdapter auxiliarDialog = new getSerieTableAdapter();
-            pelreroDataSet.getSerieDataTable tablaAuxiliar = auxiliarDialog.GetData(this.id_rodeo_serie);
+            getSerieTableAdapter adaptador_serie = new getSerieTableAdapter();
+            pelreroDataSet.getSerieDataTable tablaAuxiliar = adaptador_serie.GetData(this.id_rodeo_serie);
             // Reads the closed flag straight from the database instead of the form's dataset, so a
             // series closed in score entry counts even if this form has not been refreshed.
             if (tablaAuxiliar[0].cerrada == false)
@@ -774,8 +772,8 @@ namespace pelrero
 
                 tablaAuxiliar.Dispose();
                 tablaAuxiliar = null;
-                auxiliarDialog.Dispose();
-                auxiliarDialog = null;
+                adaptador_serie.Dispose();
+                adaptador_serie = null;
 
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
@@ -1006,17 +1004,17 @@ namespace pelrero
                 // refill inside the closing handler.
                 int id_collera_selecciona = this.getIdColleraSeleccionada();
                 Rectangle cell_rect = this.listaCollerasSerieRodeoDataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
-                ValorSimple puntaje = new ValorSimple();
-                Popup p = new Popup(puntaje);
+                ValorSimple ingreso_orden = new ValorSimple();
+                Popup p = new Popup(ingreso_orden);
                 // valor_maximo is the row count when the popup opens. The closing handler checks
                 // again against the count at that moment.
-                puntaje.valor_minimo = 1;
-                puntaje.valor_maximo = this.listaCollerasSerieRodeoDataGridView.RowCount;
+                ingreso_orden.valor_minimo = 1;
+                ingreso_orden.valor_maximo = this.listaCollerasSerieRodeoDataGridView.RowCount;
                 // The order is saved when the popup closes, not when a value is typed. A null
                 // value means nothing was entered, and nothing is saved.
                 p.Closing += new System.Windows.Forms.ToolStripDropDownClosingEventHandler((object sender1, System.Windows.Forms.ToolStripDropDownClosingEventArgs evt) =>
                 {
-                    int? valor = puntaje.getValor();
+                    int? valor = ingreso_orden.getValor();
                     if (!valor.HasValue)
                     {
                         return;
@@ -1053,7 +1051,7 @@ namespace pelrero
                     checkColoresOrdenColleras();
                     seleccionarCollera(id_collera_selecciona);
                 });
-                puntaje.setValor(orden_valor);
+                ingreso_orden.setValor(orden_valor);
                 p.Show(this.listaCollerasSerieRodeoDataGridView, cell_rect);
             }
             catch (Exception ex)
