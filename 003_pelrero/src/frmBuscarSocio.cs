@@ -129,17 +129,17 @@ namespace pelrero
                 return null;
             }
 
-            string n = null;
+            string numero = null;
             try
             {
                 int indiceColumnaNumeroSocio = this.pelreroDataSet.listaSocios.numero_socioColumn.Ordinal;
                 // A DBNull number makes this cast throw. The catch then leaves null.
-                n = (string)((DataRowView)listaSociosBindingSource.Current).Row.ItemArray[indiceColumnaNumeroSocio];                
+                numero = (string)((DataRowView)listaSociosBindingSource.Current).Row.ItemArray[indiceColumnaNumeroSocio];                
             }
             catch
             {
             }
-            return n;
+            return numero;
         }
 
 
@@ -326,17 +326,17 @@ namespace pelrero
         {
             string club = cmbClub.Text;
             string asociacion = getAsociacionSeleccionada();
-            string f = null;
+            string filtro = null;
 
             if (asociacion != null)
             {
                 // Single quotes are doubled so that a name such as O'Higgins stays a valid literal
                 // in the RowFilter expression.
                 asociacion = asociacion.Replace("'", "''");
-                f = "asociacion='" + asociacion + "'";
+                filtro = "asociacion='" + asociacion + "'";
             }
             
-            this.listaClubesAsociacionBindingSource.Filter = f;
+            this.listaClubesAsociacionBindingSource.Filter = filtro;
 
             // With no association chosen, the typed club is re-selected from the full list. With
             // one chosen, the club is cleared so a club from another association is never kept.

@@ -579,7 +579,7 @@ namespace pelrero
             try
             {
                 //filtrar tipos de rodeo activos
-                prm_tipo_rodeoBindingSource.Filter = ("activo=true");
+                prm_tipo_rodeoBindingSource.Filter = "activo=true";
                 prm_tipo_rodeoTableAdapter.Fill(pelreroDataSet.prm_tipo_rodeo);
                 asociacionTableAdapter.Fill(pelreroDataSet.asociacion);
                 cmbSistema.ValueMember = "id_sistema_rodeo";
@@ -740,7 +740,7 @@ namespace pelrero
                 {
                     //insertar rodeo
                     new rodeoTableAdapter().Insert(id_tipo_rodeo, id_club, id_asociacion, ((pelrero.rodeo.sistema.ISistemaRodeo)cmbSistema.SelectedItem).id_sistema_rodeo, fecha_termino, fecha_inicio,
-                        delegado, secretario, jurado, rutJurado, digitoVerificadorJurado != null ? (digitoVerificadorJurado).ToString() : null, 2, null, null, null, null, null, null);
+                        delegado, secretario, jurado, rutJurado, digitoVerificadorJurado != null ? digitoVerificadorJurado.ToString() : null, 2, null, null, null, null, null, null);
                 }
                 else
                 {
@@ -748,7 +748,7 @@ namespace pelrero
                     QueriesTableAdapter rodeoQueryAdapter = new QueriesTableAdapter();
                     rodeoQueryAdapter.actualizarRodeo(this.id_rodeo, id_tipo_rodeo, id_club, id_asociacion, ((pelrero.rodeo.sistema.ISistemaRodeo)cmbSistema.SelectedItem).id_sistema_rodeo,
                         fecha_termino, fecha_inicio, delegado, secretario, jurado, rutJurado,
-                        digitoVerificadorJurado != null ? (digitoVerificadorJurado).ToString() : null);
+                        digitoVerificadorJurado != null ? digitoVerificadorJurado.ToString() : null);
                 }
 
                 MessageBox.Show("Rodeo registrado exitosamente.", "Pelrero",
@@ -767,8 +767,8 @@ namespace pelrero
             // up an association partway through.
             this.cmbAsociacion.SelectedIndexChanged -= cmbAsocIndexChangedEventHandler;
             this.cmbClub.SelectedIndexChanged -= cmbClubIndexChangedEventHandler;
-            // Filling with -1 empties the club list. The same call is made for a new rodeo in
-            // Load.
+            // Filling with -1 lists the clubs of every association. The same call is made for a
+            // new rodeo in Load.
             listaClubesAsociacionTableAdapter.Fill(pelreroDataSet.listaClubesAsociacion, -1);
             this.cmbAsociacion.SelectedIndex = -1;
             this.cmbAsociacion.SelectedIndex = -1;
@@ -856,12 +856,12 @@ namespace pelrero
             int id_tipo_rodeo = -1;
             try
             {
-                int tipoARIndex = this.prm_tipo_rodeoBindingSource.Find(pelreroDataSet.prm_tipo_rodeo.glosaColumn.ColumnName, cmbTipoRodeo.Text);
-                if (tipoARIndex == -1)
+                int tipoRodeoRowIndex = this.prm_tipo_rodeoBindingSource.Find(pelreroDataSet.prm_tipo_rodeo.glosaColumn.ColumnName, cmbTipoRodeo.Text);
+                if (tipoRodeoRowIndex == -1)
                 {
                     return -1;
                 }
-                DataRowView drvSelected = (DataRowView)this.prm_tipo_rodeoBindingSource[tipoARIndex];
+                DataRowView drvSelected = (DataRowView)this.prm_tipo_rodeoBindingSource[tipoRodeoRowIndex];
                 int columnIndex = pelreroDataSet.prm_tipo_rodeo.id_tipo_rodeoColumn.Ordinal;
                 id_tipo_rodeo = (int)drvSelected.Row.ItemArray[columnIndex];
             }
@@ -877,12 +877,12 @@ namespace pelrero
             int id_club = -1;
             try
             {
-                int clubARIndex = this.listaClubesAsociacionBindingSource.Find(pelreroDataSet.listaClubesAsociacion.glosaColumn.ColumnName, cmbClub.Text);
-                if (clubARIndex == -1)
+                int clubRowIndex = this.listaClubesAsociacionBindingSource.Find(pelreroDataSet.listaClubesAsociacion.glosaColumn.ColumnName, cmbClub.Text);
+                if (clubRowIndex == -1)
                 {
                     return -1;
                 }
-                DataRowView drvSelected = (DataRowView)this.listaClubesAsociacionBindingSource[clubARIndex];
+                DataRowView drvSelected = (DataRowView)this.listaClubesAsociacionBindingSource[clubRowIndex];
                 int columnIndex = pelreroDataSet.listaClubesAsociacion.id_clubColumn.Ordinal;
                 id_club = (int)drvSelected.Row.ItemArray[columnIndex];
             }
