@@ -112,27 +112,27 @@ namespace pelrero.xml
         /// </summary>
         private void codificarArchivo(string ruta_archivo)
         {
-            var archivo_a_leer = ruta_archivo + ".temp";
+            var archivo_temporal = ruta_archivo + ".temp";
             var fs_old = new FileStream(ruta_archivo, FileMode.Open, FileAccess.Read);
-            var swold = new StreamReader(fs_old, XML_ENCODING);
+            var sr_old = new StreamReader(fs_old, XML_ENCODING);
 
             // durante la escritura, si hay excepcion el archivo no se cerrara... y no se podra eliminar
-            using (var fs_new = new FileStream(archivo_a_leer, FileMode.OpenOrCreate, FileAccess.Write))
+            using (var fs_new = new FileStream(archivo_temporal, FileMode.OpenOrCreate, FileAccess.Write))
             {
                 var sw = new StreamWriter(fs_new, XML_ENCODING);
 
                 // OpenOrCreate keeps any older .temp contents, so the length is cut to zero to
                 // stop leftover bytes trailing the new text.
                 fs_new.SetLength(0);
-                var stringFromFileStream = swold.ReadToEnd();
+                var stringFromFileStream = sr_old.ReadToEnd();
 
-                var s_return = Convert.ToBase64String(XML_ENCODING.GetBytes(stringFromFileStream),
+                var texto_base64 = Convert.ToBase64String(XML_ENCODING.GetBytes(stringFromFileStream),
                     Base64FormattingOptions.InsertLineBreaks);
 
-                sw.WriteLine(s_return);
+                sw.WriteLine(texto_base64);
                 // The source reader must be closed before the original file is deleted below, or
                 // the delete fails because the file is still open.
-                swold.Close();
+                sr_old.Close();
                 fs_old.Close();
                 sw.Close();
                 fs_new.Close();
@@ -145,7 +145,7 @@ namespace pelrero.xml
                 File.Delete(ruta_archivo);
             }
 
-            File.Move(archivo_a_leer, ruta_archivo);
+            File.Move(archivo_temporal, ruta_archivo);
         }
 
 
@@ -197,8 +197,8 @@ namespace pelrero.xml
 
                 // series
                 tw.WriteStartElement("series");
-                var aver = new pelreroDataSetTableAdapters.listaSeriesRodeoTableAdapter();
-                var tabla_series_copy = aver.GetData(id_rodeo_aux);
+                var d_series = new pelreroDataSetTableAdapters.listaSeriesRodeoTableAdapter();
+                var tabla_series_copy = d_series.GetData(id_rodeo_aux);
                 // The count attribute must be written before the first child element, because
                 // attributes can only follow a start tag.
                 tw.WriteAttributeString("cantidad", tabla_series_copy.Count.ToString());
@@ -295,9 +295,9 @@ namespace pelrero.xml
                 new pelreroDataSetTableAdapters.prm_tipo_mriendaTableAdapter().GetData();
 
             xWriter.WriteStartElement("mriendas");
-            foreach (var personRow in tabla_mrienda)
+            foreach (var fila_tipo_mrienda in tabla_mrienda)
             {
-                var tabla = d_mrienda.GetData(id_rodeo, personRow.id_tipo_mrienda);
+                var tabla = d_mrienda.GetData(id_rodeo, fila_tipo_mrienda.id_tipo_mrienda);
                 if (tabla.Rows.Count > 0)
                 {
                     xWriter.WriteStartElement("mrienda");
@@ -445,10 +445,10 @@ namespace pelrero.xml
             pelreroDataSet.getRodeoRow fila_rodeo)
         {
             // serie
-            var efficientAdapter =
+            var d_num_clasificantes =
                 new pelreroDataSetTableAdapters.getNumCollerasClasificantesTableAdapter();
             var tabla_numCollerasClasificantes =
-                efficientAdapter.GetData(fila_serie.id_rodeo_serie);
+                d_num_clasificantes.GetData(fila_serie.id_rodeo_serie);
             var tabla_resultadosSerie =
                 new pelreroDataSetTableAdapters.listaResutadosFinalesSerieTableAdapter().GetData(
                     fila_serie.id_rodeo_serie);
@@ -637,10 +637,10 @@ namespace pelrero.xml
                 var tipo_serie = Serie.getTipoSerie(fila_serie.id_serie);
                 var tipo_rodeo = Rodeo.getTipoRodeo(fila_rodeo.tipo_rodeo);
                 // The direct cast to bool throws if the query returns null or DBNull.
-                var any_third_animal_is_running =
+                var serie_corre_tercer_animal =
                     (bool) new pelreroDataSetTableAdapters.QueriesTableAdapter().serieCorreTercerAnimal(
                         fila_serie.id_rodeo_serie);
-                var any_last_animal = 0;
+                var max_animales_serie = 0;
 
 
                 // Works out which animal number counts as the last one: champions series always 4;
@@ -648,24 +648,24 @@ namespace pelrero.xml
                 // runs a third animal and 2 when it does not.
                 if (tipo_serie != TIPO_SERIE.CAMPEONES)
                 {
-                    if (any_third_animal_is_running)
+                    if (serie_corre_tercer_animal)
                     {
-                        any_last_animal = 3;
+                        max_animales_serie = 3;
                     }
 
                     switch (tipo_rodeo)
                     {
                         case TIPO_RODEO.COMPLETO:
-                            any_last_animal = 4;
+                            max_animales_serie = 4;
                             break;
                         default:
                             if (Rodeo.esClasificatorio(tipo_rodeo))
                             {
-                                any_last_animal = 3;
+                                max_animales_serie = 3;
                             }
-                            else if (!any_third_animal_is_running)
+                            else if (!serie_corre_tercer_animal)
                             {
-                                any_last_animal = 2;
+                                max_animales_serie = 2;
                             }
 
                             break;
@@ -673,18 +673,18 @@ namespace pelrero.xml
                 }
                 else
                 {
-                    any_last_animal = 4;
+                    max_animales_serie = 4;
                 }
 
 
                 var total_animales_corrieron = 0;
                 if (corre_desempate)
                 {
-                    // With no tie-break run, a team that has not yet run the last animal but
-                    // already holds exactly any_last_animal score rows counts one animal fewer,
-                    // since that row is a placeholder; e.g. 3 rows, any_last_animal 3,
+                    // In a tie-break series, a team that has not yet run the last animal but
+                    // already holds exactly max_animales_serie score rows counts one animal fewer,
+                    // since that row is a placeholder; e.g. 3 rows, max_animales_serie 3,
                     // corrio_ultimo_animal false gives 2.
-                    if (!r_collera.corrio_ultimo_animal && tabla_puntajes.Count == any_last_animal)
+                    if (!r_collera.corrio_ultimo_animal && tabla_puntajes.Count == max_animales_serie)
                     {
                         total_animales_corrieron = tabla_puntajes.Count - 1;
                     }
@@ -695,11 +695,11 @@ namespace pelrero.xml
                 }
                 else
                 {
-                    if (!r_collera.corrio_ultimo_animal && tabla_puntajes.Count == any_last_animal)
+                    if (!r_collera.corrio_ultimo_animal && tabla_puntajes.Count == max_animales_serie)
                     {
                         // Same rule as the tie-break branch, but rows whose animal_corrido is 'E'
-                        // are left out of the count first; e.g. 4 rows with one 'E' and
-                        // any_last_animal 3 gives 3 - 1 = 2.
+                        // are left out of the count first; e.g. 3 rows with one 'E' and
+                        // max_animales_serie 3 gives 2 - 1 = 1.
                         total_animales_corrieron = tabla_puntajes.Select("animal_corrido <> 'E'").Length - 1;
                     }
                     else
@@ -724,7 +724,7 @@ namespace pelrero.xml
                         // The score row whose animal_corrido equals the last-animal number is
                         // written only once the team has run that animal; the comparison is
                         // textual, so animal_corrido must hold the bare digit such as "3".
-                        if ((r_collera.corrio_ultimo_animal || puntajes_row.animal_corrido != any_last_animal.ToString()))
+                        if ((r_collera.corrio_ultimo_animal || puntajes_row.animal_corrido != max_animales_serie.ToString()))
                         {
                             xWriter.WriteStartElement("puntaje");
                             xWriter.WriteElementString("id_rodeo_collera_serie_animal",

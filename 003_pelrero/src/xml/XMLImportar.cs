@@ -47,15 +47,15 @@ namespace pelrero.xml
 
 		private void informarProgreso(ProgresoImportar progreso)
 		{
-			foreach (Object cmd in listeners) {
-				((IRodeoImportarListener)cmd).progreso(progreso);
+			foreach (Object listener in listeners) {
+				((IRodeoImportarListener)listener).progreso(progreso);
 			}
 		}
 
 		private void inicializarListeners(int step, int minimo,int maximo)
 		{
-			foreach (Object cmd in listeners) {
-				((IRodeoImportarListener)cmd).Inicializar(step,minimo,maximo);
+			foreach (Object listener in listeners) {
+				((IRodeoImportarListener)listener).Inicializar(step,minimo,maximo);
 			}
 		}
 
@@ -74,15 +74,15 @@ namespace pelrero.xml
             // OpenOrCreate does not truncate. GetTempFileName has just created the file, so
             // resetting the length makes sure no old bytes remain after the decoded text.
             fTemp.SetLength(0); //truncar archivo
-            string s = sr.ReadToEnd();
+            string texto_base64 = sr.ReadToEnd();
             // The result of IsNormalized is discarded, so this line has no effect on the decoding.
-            s.IsNormalized();
+            texto_base64.IsNormalized();
 
             //Decodificar
             byte[] decoded;
             try
             {
-                decoded = Convert.FromBase64String(s);
+                decoded = Convert.FromBase64String(texto_base64);
             }
             catch
             {
@@ -96,19 +96,18 @@ namespace pelrero.xml
             // Whitespace or line breaks in the base64 text are allowed by FromBase64String. Any
             // other invalid character throws a FormatException, which stops the import before
             // anything is written to the database.
-            string fChar = XML_ENCODING.GetString(decoded);
+            string texto_xml = XML_ENCODING.GetString(decoded);
 
             //Escribir archivo temp
-            swTemp.Write(fChar);
+            swTemp.Write(texto_xml);
 
             //Limpiar recursos
             sr.Close();
             f.Close();
             sr.Dispose();
             f.Dispose();
-            // swTemp is flushed after fTemp, and closing fTemp does not flush the writer's buffer.
-            // Decoded text still buffered in swTemp may therefore never reach the temp file before
-            // it is parsed.
+            // swTemp.Flush writes the buffered decoded text into fTemp (and flushes it) before fTemp
+            // is closed; swTemp itself is never closed.
             fTemp.Flush();
             swTemp.Flush();
             fTemp.Close();
@@ -186,11 +185,11 @@ namespace pelrero.xml
                     PelreroException.PelreroNivelAlerta.ERROR);
             }
 
-            int tipoSerieRodeo = getIdTipoRodeo(navDoc);
+            int tipoRodeoXML = getIdTipoRodeo(navDoc);
             // Casts the query result straight to int. A null result, such as one for an unknown
             // id_rodeo, throws instead of failing the comparison.
             int tipoRodeoBD = (int)new QueriesTableAdapter().getIdTipoRodeo(id_rodeo);
-            if (tipoSerieRodeo != tipoRodeoBD)
+            if (tipoRodeoXML != tipoRodeoBD)
             {
                 throw new PelreroException("No puede importar una serie de otro tipo de rodeo a este rodeo.",
                     PelreroException.PelreroNivelAlerta.ERROR);
@@ -232,13 +231,13 @@ namespace pelrero.xml
             //Corredores
             for (int i = 1; i <= total_series; i++)
             {
-                XPathNodeIterator colleras = navDoc.Select("/rodeo/series/serie[" + i + "]/id_rodeo_serie");
-                while (colleras.MoveNext())
+                XPathNodeIterator ids_serie = navDoc.Select("/rodeo/series/serie[" + i + "]/id_rodeo_serie");
+                while (ids_serie.MoveNext())
                 {
                     // navDoc is reassigned to the current match, so after this loop it no longer
                     // points at the document root. The later calls still work because they use
                     // absolute /rodeo paths.
-                    navDoc = colleras.Current;
+                    navDoc = ids_serie.Current;
                     if (navDoc.Name == "id_rodeo_serie")
                     {
                         int id_rodeo_serie = navDoc.ValueAsInt;
@@ -319,47 +318,47 @@ namespace pelrero.xml
                 int id_jinete = -1;
                 while (jinete.MoveNext())
                 {
-                    XPathNavigator NavX1 = jinete.Current;
+                    XPathNavigator NavX = jinete.Current;
                     
-                    if (NavX1.Name == "id_jinete")
+                    if (NavX.Name == "id_jinete")
                     {
-                        id_jinete = NavX1.ValueAsInt;
+                        id_jinete = NavX.ValueAsInt;
                     }
-                    else if (NavX1.Name == "nombre")
+                    else if (NavX.Name == "nombre")
                     {
-                        nombre = NavX1.Value;
+                        nombre = NavX.Value;
                     }
-                    else if (NavX1.Name == "apellido1")
+                    else if (NavX.Name == "apellido1")
                     {
-                        apellido1 = NavX1.Value;
+                        apellido1 = NavX.Value;
                     }
-                    else if (NavX1.Name == "apellido2")
+                    else if (NavX.Name == "apellido2")
                     {
-                        apellido2 = NavX1.Value;
+                        apellido2 = NavX.Value;
                     }
-                    else if (NavX1.Name == "rut_jinete")
+                    else if (NavX.Name == "rut_jinete")
                     {
-                        rut_jinete = NavX1.ValueAsInt;
+                        rut_jinete = NavX.ValueAsInt;
                     }
-                    else if (NavX1.Name == "dv_jinete")
+                    else if (NavX.Name == "dv_jinete")
                     {
-                        dv_jinete = NavX1.Value;
+                        dv_jinete = NavX.Value;
                     }
-                    else if (NavX1.Name == "id_club")
+                    else if (NavX.Name == "id_club")
                     {
-                        id_club = NavX1.ValueAsInt;
+                        id_club = NavX.ValueAsInt;
                     }
-                    else if (NavX1.Name == "id_sexo")
+                    else if (NavX.Name == "id_sexo")
                     {
-                        id_sexo = NavX1.ValueAsInt;
+                        id_sexo = NavX.ValueAsInt;
                     }
-                    else if (NavX1.Name == "numero_socio")
+                    else if (NavX.Name == "numero_socio")
                     {
-                        numero_socio = NavX1.Value;
+                        numero_socio = NavX.Value;
                     }
-                    else if (NavX1.Name == "tipo_corredor")
+                    else if (NavX.Name == "tipo_corredor")
                     {
-                        tipo_corredor = NavX1.Value;
+                        tipo_corredor = NavX.Value;
                     }
                 }
                 // Socios are matched by rut and dv, not by the id_jinete in the file. The file's
@@ -368,10 +367,10 @@ namespace pelrero.xml
                 if (dt.Count == 0)
                 {
                     //insertar
-                    pelreroDataSet.getSgteIDSocioDataTable dt2 = new getSgteIDSocioTableAdapter().GetData();
+                    pelreroDataSet.getSgteIDSocioDataTable dtSgteId = new getSgteIDSocioTableAdapter().GetData();
                     // The next id is read first and inserted separately. Another insert between
                     // the two calls could take the same id.
-                    int id_socio = dt2[0].sgteId;
+                    int id_socio = dtSgteId[0].sgteId;
                     new socioTableAdapter().Insert(id_socio, rut_jinete, dv_jinete, nombre, apellido1, apellido2, id_club, id_sexo, numero_socio, tipo_corredor, 0, 0);
 
                     //asignar id jurado sello
@@ -394,30 +393,30 @@ namespace pelrero.xml
             {
                 while (caballo.MoveNext())
                 {
-                    XPathNavigator NavX1 = caballo.Current;
-                    if (NavX1.Name == "codigo")
+                    XPathNavigator NavX = caballo.Current;
+                    if (NavX.Name == "codigo")
                     {
-                        codigo = NavX1.Value;
+                        codigo = NavX.Value;
                     }
-                    else if (NavX1.Name == "nombre")
+                    else if (NavX.Name == "nombre")
                     {
-                        nom_caballo = NavX1.Value;
+                        nom_caballo = NavX.Value;
                     }
-                    else if (NavX1.Name == "id_sexo")
+                    else if (NavX.Name == "id_sexo")
                     {
-                        id_sexoC = NavX1.ValueAsInt;
+                        id_sexoC = NavX.ValueAsInt;
                     }
-                    else if(NavX1.Name == "criadero")
+                    else if(NavX.Name == "criadero")
                     {
-                        criadero = NavX1.Value;
+                        criadero = NavX.Value;
                     }
-                    else if (NavX1.Name == "propietario")
+                    else if (NavX.Name == "propietario")
                     {
-                        propietario = NavX1.Value;
+                        propietario = NavX.Value;
                     }
-                    else if (NavX1.Name == "corral")
+                    else if (NavX.Name == "corral")
                     {
-                        corral = NavX1.Value;
+                        corral = NavX.Value;
                     }
                 }
                 // An existing horse is left as it is. The file's name, owner and sexo are not
@@ -433,12 +432,12 @@ namespace pelrero.xml
         }
 
         /// <summary>
-        /// Inserta los datos del movimiento de rienda en el nodo $nav1
+        /// Inserta los datos del movimiento de rienda en el nodo navMrienda
         /// </summary>
-        /// <param name="nav1">xpath navigator en la posición del nodo de la tabla rodeo_mrienda</param>
-        private void parseDatosMovimientoRienda(XPathNavigator nav1)
+        /// <param name="navMrienda">xpath navigator en la posición del nodo de la tabla rodeo_mrienda</param>
+        private void parseDatosMovimientoRienda(XPathNavigator navMrienda)
         {
-            XPathNodeIterator rodeo = nav1.Select("*");
+            XPathNodeIterator campos_mrienda = navMrienda.Select("*");
             string secretario = "";
             string delegado = "";
             string jurado = "";
@@ -451,9 +450,9 @@ namespace pelrero.xml
             int id_tipo_mrienda = -1;
             string fecha = "";
             DateTime? dtFecha = null;
-            while (rodeo.MoveNext())
+            while (campos_mrienda.MoveNext())
             {
-                XPathNavigator navX = rodeo.Current;
+                XPathNavigator navX = campos_mrienda.Current;
                 if (navX.Name == "cerrada")
                 {
                     // Flags are true only for the exact text "1". Any other value, including
@@ -520,7 +519,7 @@ namespace pelrero.xml
             // The id generated by the database replaces the file's id. Riders are linked to this
             // new id, not to the one in the XML.
             id_mrienda = (int)tablaQ.getReturnValue("insertarMovRienda");
-            parseDatosCorredores(nav1, id_mrienda, id_tipo_mrienda);
+            parseDatosCorredores(navMrienda, id_mrienda, id_tipo_mrienda);
         }
 
 
@@ -532,8 +531,8 @@ namespace pelrero.xml
         private void parseDatosCorredores(XPathNavigator navDoc, int id_mrienda, int id_tipo_mrienda)
         {
             QueriesTableAdapter busq = new QueriesTableAdapter();
-            int total_colleras = getCantCorredores(navDoc);
-            for (int i = 1; i <= total_colleras; i++)
+            int total_corredores = getCantCorredores(navDoc);
+            for (int i = 1; i <= total_corredores; i++)
             {
                 XPathNodeIterator corredores = navDoc.Select("corredores/corredor[" + i + "]/*");
 
@@ -646,8 +645,8 @@ namespace pelrero.xml
             if (dt.Count == 0)
             {
                 //insertar
-                pelreroDataSet.getSgteIDSocioDataTable dt2 = new getSgteIDSocioTableAdapter().GetData();
-                int sgteid = dt2[0].sgteId;
+                pelreroDataSet.getSgteIDSocioDataTable dtSgteId = new getSgteIDSocioTableAdapter().GetData();
+                int sgteid = dtSgteId[0].sgteId;
                 new socioTableAdapter().Insert(sgteid, rut_jinete_xml, dv, nombre, apellido1, apellido2, id_club, id_sexo, numero_socio, tipo_corredor, 0, 0);
 
                 //asignar id
@@ -732,16 +731,16 @@ namespace pelrero.xml
         /// </summary>
         private int getCantCorredores(XPathNavigator navDoc)
         {
-            int total_colleras = 0;
+            int total_corredores = 0;
             try
             {
                 XPathNodeIterator nodo = navDoc.Select("corredores[@cantidad]/@cantidad");
                 if (nodo.MoveNext())
                 {
-                    total_colleras = nodo.Current.ValueAsInt;
+                    total_corredores = nodo.Current.ValueAsInt;
                 }
             } catch {}
-            return total_colleras;
+            return total_corredores;
         }
 
         /// <summary>
@@ -952,30 +951,30 @@ namespace pelrero.xml
                 XPathNodeIterator caballo = navDoc.Select("/rodeo/series/serie/colleras/collera[id_rodeo_serie_collera=" + id_rodeo_serie_collera_xml + "]/jinetes/jinete["+i+"]/caballo/*");
                 while (caballo.MoveNext())
                 {
-                    XPathNavigator NavX1 = caballo.Current;
-                    if (NavX1.Name == "codigo")
+                    XPathNavigator NavX = caballo.Current;
+                    if (NavX.Name == "codigo")
                     {
-                        id_caballo = NavX1.Value;
+                        id_caballo = NavX.Value;
                     }
-                    else if (NavX1.Name == "nombre")
+                    else if (NavX.Name == "nombre")
                     {
-                        nom_caballo = NavX1.Value;
+                        nom_caballo = NavX.Value;
                     }
-                    else if (NavX1.Name == "id_sexo")
+                    else if (NavX.Name == "id_sexo")
                     {
-                        id_sexo = NavX1.ValueAsInt;
+                        id_sexo = NavX.ValueAsInt;
                     }
-                    else if (NavX1.Name == "criadero")
+                    else if (NavX.Name == "criadero")
                     {
-                        criadero = NavX1.Value;
+                        criadero = NavX.Value;
                     }
-                    else if (NavX1.Name == "propietario")
+                    else if (NavX.Name == "propietario")
                     {
-                        propietario = NavX1.Value;
+                        propietario = NavX.Value;
                     }
-                    else if (NavX1.Name == "corral")
+                    else if (NavX.Name == "corral")
                     {
-                        corral = NavX1.Value;
+                        corral = NavX.Value;
                     }
                 }
                 pelreroDataSet.getCaballoDataTable dt = new getCaballoTableAdapter().GetData(id_caballo);
@@ -1064,8 +1063,8 @@ namespace pelrero.xml
                 if (dt.Count == 0)
                 {
                     //insertar
-                    pelreroDataSet.getSgteIDSocioDataTable dt2 = new getSgteIDSocioTableAdapter().GetData();
-                    int sgteid = dt2[0].sgteId;
+                    pelreroDataSet.getSgteIDSocioDataTable dtSgteId = new getSgteIDSocioTableAdapter().GetData();
+                    int sgteid = dtSgteId[0].sgteId;
                     new socioTableAdapter().Insert(sgteid, rut_jinete_xml, dv_socio, nombre, apellido1, apellido2, id_club, id_sexo, numero_socio, tipo_corredor, 0, 0);
 
                     //asignar id
@@ -1108,15 +1107,13 @@ namespace pelrero.xml
         {
             XPathNodeIterator nodos = navDoc.Select("/rodeo/series/serie/id_serie");
             nodos.MoveNext();
-            int id_serie = nodos.Current.ValueAsInt;
-            return id_serie;
+            return nodos.Current.ValueAsInt;
         }
         private int getIdTipoRodeo(XPathNavigator navDoc)
         {
             XPathNodeIterator nodos = navDoc.Select("/rodeo/tipo_rodeo");
             nodos.MoveNext();
-            int id_tipo_rodeo = nodos.Current.ValueAsInt;
-            return id_tipo_rodeo;
+            return nodos.Current.ValueAsInt;
         }
 
         private bool esTipoSerieRegistradaRodeo(XPathNavigator navDoc, int id_rodeo, int idx_serie)
@@ -1129,8 +1126,7 @@ namespace pelrero.xml
             //buscar id_tipo_serie en rodeo
             QueriesTableAdapter t = new QueriesTableAdapter();
             // The result is cast to bool, so a null result from the query throws.
-            bool existeSerie = (bool)t.esTipoSerieRegistradaRodeo(id_rodeo, id_serie, null);
-            return existeSerie;
+            return (bool)t.esTipoSerieRegistradaRodeo(id_rodeo, id_serie, null);
         }
 
         /// <summary>
@@ -1164,15 +1160,15 @@ namespace pelrero.xml
             for (int i = 1; i <= total_colleras; i++)
             {
                 Collera collera = new Collera();
-                XPathNodeIterator byn = navDoc.Select("/rodeo/series/serie[id_rodeo_serie=" + id_rodeo_serie_xml + "]/colleras/collera[" + i + "]/*");
+                XPathNodeIterator campos_collera = navDoc.Select("/rodeo/series/serie[id_rodeo_serie=" + id_rodeo_serie_xml + "]/colleras/collera[" + i + "]/*");
                 // Sends one progress step per collera, which matches the per-collera part of the
                 // total set in parseRodeoXML.
                 ProgresoImportar progreso = new ProgresoImportar("Colleras Serie " + this.glosa_serie_actual);
                 informarProgreso(progreso);
                 XPathNavigator navX;
-                while (byn.MoveNext())
+                while (campos_collera.MoveNext())
                 {
-                    navX = byn.Current;
+                    navX = campos_collera.Current;
                     if (navX.Name == "id_rodeo_serie_collera")
                     {
                         id_rodeo_serie_collera_xml = navX.ValueAsInt;
@@ -1244,7 +1240,7 @@ namespace pelrero.xml
                 //insertar caballos si no existen...
                 parseCaballos(navDoc, collera, id_rodeo_serie_collera_xml);
 
-                id_rodeo_serie_collera = (int)new insertarColleraTableAdapter().GetData(id_rodeo_serie, collera.jinete1,
+                id_rodeo_serie_collera = new insertarColleraTableAdapter().GetData(id_rodeo_serie, collera.jinete1,
                     collera.jinete2, collera.codigo_animal1, collera.codigo_animal2, collera.invitada, collera.jinete_mano, collera.corral_criadero,
                     collera.clasificado_id_serie, collera.retirada, collera.corre_por_premios, collera.corrio_ultimo_animal, collera.extra_campeones)[0].id_collera;
 
@@ -1305,7 +1301,7 @@ namespace pelrero.xml
             QueriesTableAdapter q = new QueriesTableAdapter();
             for (int i = 1; i <= total_series; i++)
             {
-                XPathNodeIterator byn = navDoc.Select("/rodeo/series/serie[" + i + "]/*");
+                XPathNodeIterator campos_serie = navDoc.Select("/rodeo/series/serie[" + i + "]/*");
                 dv_jurado = null; rut_jurado = null; premios_serie = null;
 
                 //verificar si existe serie dentro del rodeo
@@ -1317,9 +1313,9 @@ namespace pelrero.xml
                 }
 
                 XPathNavigator navX;
-                while (byn.MoveNext())
+                while (campos_serie.MoveNext())
                 {
-                    navX = byn.Current;
+                    navX = campos_serie.Current;
                     if (navX.Name == "id_rodeo_serie")
                     {
                         id_rodeo_serie_xml = navX.ValueAsInt;
@@ -1417,7 +1413,7 @@ namespace pelrero.xml
                 }
 
                 //insertar rodeo serie
-                id_rodeo_serie = (int)new insertarSerieTableAdapter().GetData(id_rodeo, id_serie, delegado, secretario, jurado, 
+                id_rodeo_serie = new insertarSerieTableAdapter().GetData(id_rodeo, id_serie, delegado, secretario, jurado, 
                     rut_jurado, dv_jurado, df_inicio, df_termino, cantidad_sorteos, cerrada, premios_serie,corre_desempate,
                     desempate_corrido, corren_todas_colleras)[0].id_rodeo_serie;
 
@@ -1510,11 +1506,11 @@ namespace pelrero.xml
             fecha_termino = DateTime.ParseExact(fecha_termino_rodeo+" "+hora_termino_rodeo,"yyyyMMdd HH:mm", System.Globalization.CultureInfo.CurrentCulture);
             // The file name stored is the one the user chose, not the decoded temp file's name.
             string nombreXML = Path.GetFileName(this.archivo_xml);
-            pelreroDataSet.insertarRodeoDataTable dt1 = new insertarRodeoTableAdapter().GetData(id_tipo_rodeo, id_club, id_asociacion,
+            pelreroDataSet.insertarRodeoDataTable dtRodeo = new insertarRodeoTableAdapter().GetData(id_tipo_rodeo, id_club, id_asociacion,
                         id_sistema, fecha_termino, fecha, delegado_rodeo, secretario_rodeo, jurado_rodeo, rut_jurado_rodeo, dv_jurado_rodeo, nombreXML);
             // Every later insert in the full import uses this id, so this method must run before
             // the others.
-            this.id_rodeo = (int)dt1[0].id_rodeo;
+            this.id_rodeo = dtRodeo[0].id_rodeo;
         }
 
     }
