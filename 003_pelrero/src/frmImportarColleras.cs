@@ -146,7 +146,7 @@ namespace pelrero
                                 // part throws, and the catch reports it as an unregistered member.
                                 int rut = int.Parse(rutSocio1.Substring(0, rutSocio1.IndexOf("-")));
                                 string digito = rutSocio1.Substring(rutSocio1.IndexOf("-") + 1);
-                                if (new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(new int?(rut), digito).Count == 0)
+                                if (new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(rut, digito).Count == 0)
                                 {
                                     this.listBox1.Items.Add(rutSocio1 + ": socio no registrado.");
                                     hayErrores = true;
@@ -161,7 +161,7 @@ namespace pelrero
                             {
                                 int rut = int.Parse(rutSocio2.Substring(0, rutSocio2.IndexOf("-")));
                                 string digito = rutSocio2.Substring(rutSocio2.IndexOf("-") + 1);
-                                if (new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(new int?(rut), digito).Count == 0)
+                                if (new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(rut, digito).Count == 0)
                                 {
                                     this.listBox1.Items.Add(rutSocio2 + ": socio no registrado.");
                                     hayErrores = true;
@@ -178,11 +178,10 @@ namespace pelrero
                 reader.Close();
                 if (!hayErrores)
                 {
-                    int idSerie;
                     // SelectedValue is id_rodeo_serie (the ValueMember). It is used for the
                     // insert, and getSerie maps it to id_serie for the series type.
                     int serieSelectedValue = (int)this.cmbSerie.SelectedValue;
-                    idSerie = (int)new pelreroDataSetTableAdapters.getSerieTableAdapter().GetData(new int?(serieSelectedValue))[0]["id_serie"];
+                    int idSerie = (int)new pelreroDataSetTableAdapters.getSerieTableAdapter().GetData(serieSelectedValue)[0]["id_serie"];
                     this._tipo_serie = Serie.getTipoSerie(idSerie);
                     reader = new StreamReader(this._archivo_csv);
                     linea = "";
@@ -207,42 +206,36 @@ namespace pelrero
                                 int rut = int.Parse(rutSocio1.Substring(0, rutSocio1.IndexOf("-")));
                                 string digito = rutSocio1.Substring(rutSocio1.IndexOf("-") + 1);
                                 // Indexing [0] relies on the first pass having found these rows.
-                                int idSocio1 = (int)new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(new int?(rut), digito)[0]["id_socio"];
+                                int idSocio1 = (int)new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(rut, digito)[0]["id_socio"];
                                 rut = int.Parse(rutSocio2.Substring(0, rutSocio2.IndexOf("-")));
                                 digito = rutSocio2.Substring(rutSocio2.IndexOf("-") + 1);
-                                int idSocio2 = (int)new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(new int?(rut), digito)[0]["id_socio"];
+                                int idSocio2 = (int)new pelreroDataSetTableAdapters.getSocioPorRutTableAdapter().GetData(rut, digito)[0]["id_socio"];
                                 string codigoCaballo1 = (string)new pelreroDataSetTableAdapters.getCaballoTableAdapter().GetData(caballo1)[0]["codigo"];
                                 string codigoCaballo2 = (string)new pelreroDataSetTableAdapters.getCaballoTableAdapter().GetData(caballo2)[0]["codigo"];
                                 pelreroDataSetTableAdapters.insertarColleraTableAdapter adapter = new pelreroDataSetTableAdapters.insertarColleraTableAdapter();
-                                int? id_rodeo_serie = new int?(serieSelectedValue);
-                                int? id_socio = new int?(idSocio1);
-                                int? id_socio2 = new int?(idSocio2);
-                                string codigo1 = codigoCaballo1;
-                                string codigo2 = codigoCaballo2;
-                                bool? validacionStud = false;
-                                // The first member of the pair is recorded as responsible.
-                                int? id_socio_responsable = new int?(idSocio1);
-                                string numero_control_llave = numeroControl;
-                                int idCollera;
-                                int? numalzado1 = null;
-                                int? numalzado2 = null;
-                                bool? acepta_inscritos_en_otra_serie = false;
-                                bool? opcion_adicional = false;
-                                bool? copa_de_los_campeones;
-                                // The champions cup applies only to a CAMPEONES series in a rodeo
-                                // whose type is FINAL_DEL_CRIADORES or the enum's default value.
-                                if ((this._tipo_rodeo == TIPO_RODEO.FINAL_DEL_CRIADORES || this._tipo_rodeo == default(TIPO_RODEO)) && this._tipo_serie == TIPO_SERIE.CAMPEONES)
+                                bool? invitada = false;
+                                // The first member of the pair is saved as the rider a la mano.
+                                int? jinete_mano = idSocio1;
+                                string corral_criadero = numeroControl;
+                                int? clasificado_id_serie = null;
+                                int? retirada = null;
+                                bool? corre_por_premios = false;
+                                bool? corrio_ultimo_animal = false;
+                                bool? extra_campeones;
+                                // extra_campeones is set only for a CAMPEONES series in a rodeo
+                                // whose type is FINAL_DEL_CRIADORES or CAMPEONATO_NACIONAL_RODEO.
+                                if ((this._tipo_rodeo == TIPO_RODEO.FINAL_DEL_CRIADORES || this._tipo_rodeo == TIPO_RODEO.CAMPEONATO_NACIONAL_RODEO) && this._tipo_serie == TIPO_SERIE.CAMPEONES)
                                 {
-                                    copa_de_los_campeones = true;
+                                    extra_campeones = true;
                                 }
                                 else
                                 {
-                                    copa_de_los_campeones = false;
+                                    extra_campeones = false;
                                 }
                                 // The insert must come first, because the running order is stored
                                 // against the id_collera it returns.
-                                idCollera = adapter.GetData(id_rodeo_serie, id_socio, id_socio2, codigo1, codigo2, validacionStud, id_socio_responsable, numero_control_llave, numalzado1, numalzado2, acepta_inscritos_en_otra_serie, opcion_adicional, copa_de_los_campeones)[0].id_collera;
-                                new pelreroDataSetTableAdapters.QueriesTableAdapter().actualizarOrdenCollera(new int?(idCollera), new int?(posicion));
+                                int idCollera = adapter.GetData(serieSelectedValue, idSocio1, idSocio2, codigoCaballo1, codigoCaballo2, invitada, jinete_mano, corral_criadero, clasificado_id_serie, retirada, corre_por_premios, corrio_ultimo_animal, extra_campeones)[0].id_collera;
+                                new pelreroDataSetTableAdapters.QueriesTableAdapter().actualizarOrdenCollera(idCollera, posicion);
                             }
                         }
                     }
@@ -295,8 +288,8 @@ namespace pelrero
         private void frmImportarColleras_Load(object sender, EventArgs e)
         {
             // Both fills depend on id_rodeo having been set before the form is shown.
-            this.listaSeriesRodeoTableAdapter.Fill(this.pelreroDataSet.listaSeriesRodeo, new int?(this.id_rodeo));
-            this.getRodeoTableAdapter.Fill(this.pelreroDataSet.getRodeo, new int?(this.id_rodeo));
+            this.listaSeriesRodeoTableAdapter.Fill(this.pelreroDataSet.listaSeriesRodeo, this.id_rodeo);
+            this.getRodeoTableAdapter.Fill(this.pelreroDataSet.getRodeo, this.id_rodeo);
             // Clears the binding's automatic selection so the user has to pick a series.
             this.cmbSerie.SelectedIndex = -1;
             // Only id_tipo_rodeo decides the rodeo type, not the loaded rodeo row.
@@ -346,28 +339,28 @@ namespace pelrero
             this.kryptonPanel1.Dock = DockStyle.Fill;
             this.kryptonPanel1.Location = new Point(0, 0);
             this.kryptonPanel1.Name = "kryptonPanel1";
-            this.kryptonPanel1.Size = new Size(0x31a, 0x184);
+            this.kryptonPanel1.Size = new Size(794, 388);
             this.kryptonPanel1.StateNormal.Color1 = Color.White;
             this.kryptonPanel1.TabIndex = 1;
             this.groupBox3.Anchor = (AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right;
             this.groupBox3.BackColor = Color.Transparent;
             this.groupBox3.Controls.Add(this.listBox1);
-            this.groupBox3.Location = new Point(12, 0xbd);
+            this.groupBox3.Location = new Point(12, 189);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new Size(770, 0x9c);
+            this.groupBox3.Size = new Size(770, 156);
             this.groupBox3.TabIndex = 3;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "Mensajes";
             this.listBox1.FormattingEnabled = true;
-            this.listBox1.Location = new Point(15, 0x21);
+            this.listBox1.Location = new Point(15, 33);
             this.listBox1.Name = "listBox1";
-            this.listBox1.Size = new Size(730, 0x5f);
+            this.listBox1.Size = new Size(730, 95);
             this.listBox1.TabIndex = 0;
             this.cmdCerrarVentana.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.cmdCerrarVentana.DialogResult = DialogResult.Cancel;
-            this.cmdCerrarVentana.Location = new Point(0x271, 0x15f);
+            this.cmdCerrarVentana.Location = new Point(625, 351);
             this.cmdCerrarVentana.Name = "cmdCerrarVentana";
-            this.cmdCerrarVentana.Size = new Size(0x9d, 0x19);
+            this.cmdCerrarVentana.Size = new Size(157, 25);
             this.cmdCerrarVentana.TabIndex = 3;
             this.cmdCerrarVentana.Values.Text = "Cerrar Ventana";
             this.cmdCerrarVentana.Click += new global::System.EventHandler(this.cmdCerrarVentana_Click);
@@ -383,29 +376,29 @@ namespace pelrero
             this.groupBox2.Controls.Add(this.glosaTipoRodeoTextBox);
             this.groupBox2.Location = new Point(12, 12);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(770, 0xab);
+            this.groupBox2.Size = new Size(770, 171);
             this.groupBox2.TabIndex = 0;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Serie";
             this.cmdImportarColleras.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.cmdImportarColleras.Location = new Point(0x24c, 130);
+            this.cmdImportarColleras.Location = new Point(588, 130);
             this.cmdImportarColleras.Name = "cmdImportarColleras";
-            this.cmdImportarColleras.Size = new Size(0x9d, 0x19);
-            this.cmdImportarColleras.TabIndex = 0x15;
+            this.cmdImportarColleras.Size = new Size(157, 25);
+            this.cmdImportarColleras.TabIndex = 21;
             this.cmdImportarColleras.Values.Text = "Importar";
             this.cmdImportarColleras.Click += new global::System.EventHandler(this.cmdImportarColleras_Click);
-            this.lblRutaCSV.Location = new Point(0xa7, 0x56);
+            this.lblRutaCSV.Location = new Point(167, 86);
             this.lblRutaCSV.Name = "lblRutaCSV";
-            this.lblRutaCSV.Size = new Size(0x88, 0x13);
+            this.lblRutaCSV.Size = new Size(136, 19);
             this.lblRutaCSV.TabIndex = 20;
             this.lblRutaCSV.Values.Text = "Seleccione archivo CSV...";
             this.cmbSerie.DataSource = this.listaSeriesRodeoBindingSource;
             this.cmbSerie.DisplayMember = "glosa_serie";
             this.cmbSerie.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbSerie.FormattingEnabled = true;
-            this.cmbSerie.Location = new Point(0xa7, 0x36);
+            this.cmbSerie.Location = new Point(167, 54);
             this.cmbSerie.Name = "cmbSerie";
-            this.cmbSerie.Size = new Size(0x108, 0x15);
+            this.cmbSerie.Size = new Size(264, 21);
             this.cmbSerie.TabIndex = 19;
             this.cmbSerie.ValueMember = "id_rodeo_serie";
             this.listaSeriesRodeoBindingSource.DataMember = "listaSeriesRodeo";
@@ -413,43 +406,43 @@ namespace pelrero
             this.pelreroDataSet.DataSetName = "pelreroDataSet";
             this.pelreroDataSet.SchemaSerializationMode = SchemaSerializationMode.IncludeSchema;
             this.cmdBuscarArchivoCSV.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.cmdBuscarArchivoCSV.Location = new Point(15, 0x53);
+            this.cmdBuscarArchivoCSV.Location = new Point(15, 83);
             this.cmdBuscarArchivoCSV.Name = "cmdBuscarArchivoCSV";
-            this.cmdBuscarArchivoCSV.Size = new Size(0x89, 0x19);
+            this.cmdBuscarArchivoCSV.Size = new Size(137, 25);
             this.cmdBuscarArchivoCSV.TabIndex = 18;
             this.cmdBuscarArchivoCSV.Values.Text = "Buscar Archivo CSV";
             this.cmdBuscarArchivoCSV.Click += new global::System.EventHandler(this.cmdBuscarArchivoCSV_Click);
-            this.kryptonLabel2.Location = new Point(0x73, 0x38);
+            this.kryptonLabel2.Location = new Point(115, 56);
             this.kryptonLabel2.Name = "kryptonLabel2";
-            this.kryptonLabel2.Size = new Size(0x27, 0x13);
+            this.kryptonLabel2.Size = new Size(39, 19);
             this.kryptonLabel2.TabIndex = 2;
             this.kryptonLabel2.Values.Text = "Serie:";
-            this.kryptonLabel1.Location = new Point(0x42, 0x1c);
+            this.kryptonLabel1.Location = new Point(66, 28);
             this.kryptonLabel1.Name = "kryptonLabel1";
-            this.kryptonLabel1.Size = new Size(0x57, 0x13);
+            this.kryptonLabel1.Size = new Size(87, 19);
             this.kryptonLabel1.TabIndex = 0;
             this.kryptonLabel1.Values.Text = "Tipo de Rodeo:";
             this.glosaTipoRodeoTextBox.DataBindings.Add(new Binding("Text", this.getRodeoBindingSource, "glosaTipoRodeo", true, DataSourceUpdateMode.Never));
-            this.glosaTipoRodeoTextBox.Location = new Point(0xa7, 0x1b);
+            this.glosaTipoRodeoTextBox.Location = new Point(167, 27);
             this.glosaTipoRodeoTextBox.Name = "glosaTipoRodeoTextBox";
             this.glosaTipoRodeoTextBox.ReadOnly = true;
-            this.glosaTipoRodeoTextBox.Size = new Size(0x1ac, 20);
+            this.glosaTipoRodeoTextBox.Size = new Size(428, 20);
             this.glosaTipoRodeoTextBox.TabIndex = 1;
             this.getRodeoBindingSource.DataMember = "getRodeo";
             this.getRodeoBindingSource.DataSource = this.pelreroDataSet;
             this.getRodeoTableAdapter.ClearBeforeFill = true;
             this.openFileDialog1.FileName = "openFileDialog1";
             this.listaSeriesRodeoTableAdapter.ClearBeforeFill = true;
-            this.cmdVerEjemplo.Location = new Point(0x1a9, 130);
+            this.cmdVerEjemplo.Location = new Point(425, 130);
             this.cmdVerEjemplo.Name = "cmdVerEjemplo";
-            this.cmdVerEjemplo.Size = new Size(0x9d, 0x19);
-            this.cmdVerEjemplo.TabIndex = 0x16;
+            this.cmdVerEjemplo.Size = new Size(157, 25);
+            this.cmdVerEjemplo.TabIndex = 22;
             this.cmdVerEjemplo.Values.Text = "Ver Ejemplo CSV";
             this.cmdVerEjemplo.Click += new global::System.EventHandler(this.cmdVerEjemplo_Click);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.CancelButton = this.cmdCerrarVentana;
-            base.ClientSize = new Size(0x31a, 0x184);
+            base.ClientSize = new Size(794, 388);
             base.Controls.Add(this.kryptonPanel1);
             base.MaximizeBox = false;
             base.MinimizeBox = false;
