@@ -309,14 +309,12 @@ namespace pelrero
 			}
 		}
 		
-		// Determina, por medio de la consulta a base de datos, si un correo se encuentra o no retirado del movimiento a la rienda.
+		// Determina, por medio de la consulta a base de datos, si un corredor se encuentra o no retirado del movimiento a la rienda.
 		bool esCorredorRetirado(int id_corredor)
 		{
-			bool retirado = false;
 			// A failed query reaches the caller, which reports it and does nothing more.
 			pelreroDataSetTableAdapters.QueriesTableAdapter qta = new pelreroDataSetTableAdapters.QueriesTableAdapter();
-			retirado = (bool)qta.esCorredorRetirado( id_corredor );
-			return retirado;
+			return (bool)qta.esCorredorRetirado( id_corredor );
 		}
 		
 		// Marca la fila como un corredor retirado.
@@ -475,7 +473,7 @@ namespace pelrero
 				p.Closing+=delegate(object sender1, ToolStripDropDownClosingEventArgs evt) {
 
 					// Obtener Valor.
-					int? val = (int?)cvv.getValor();
+					int? val = cvv.getValor();
 					if( val == null )
 						return;
 					

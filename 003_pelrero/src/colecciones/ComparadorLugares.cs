@@ -31,9 +31,9 @@ namespace pelrero.colecciones
             LugarCollera lugar_y = (LugarCollera)y;
             int? ptj_x = lugar_x.puntaje_acumulado;
             int? ptj_y = lugar_y.puntaje_acumulado;
-            int f = comp_ptj.Compare(ptj_x, ptj_y);
+            int resultado = comp_ptj.Compare(ptj_x, ptj_y);
           
-            if (f == 0)
+            if (resultado == 0)
             {
                 //Desempate
                 if (usar_desempate)
@@ -42,16 +42,16 @@ namespace pelrero.colecciones
                     // goes last.
                     int? empate_x = lugar_x.empate;
                     int? empate_y = lugar_y.empate;
-                    f = comp_ptj.Compare(empate_x, empate_y);
+                    resultado = comp_ptj.Compare(empate_x, empate_y);
                 }
                 else
                 {
                     // Without the tie-break, ties keep ascending orden, e.g. orden 2 before orden
                     // 5.
-                    f = lugar_x.orden - lugar_y.orden;
+                    resultado = lugar_x.orden - lugar_y.orden;
                 }
             }
-            return f;
+            return resultado;
         }
         private int? min(int? x, int? y)
         {
