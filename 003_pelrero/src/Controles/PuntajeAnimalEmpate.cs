@@ -81,38 +81,38 @@ namespace pelrero.Controles
             {
                 // An empty or unparsable box becomes null rather than 0, so a panel with every box
                 // empty yields a null total.
-                int a = 0;
-                if (int.TryParse(txtApinadero.Text, out a)) puntaje_temp.puntaje_apinadero = a;
+                int valor = 0;
+                if (int.TryParse(txtApinadero.Text, out valor)) puntaje_temp.puntaje_apinadero = valor;
                 else puntaje_temp.puntaje_apinadero = null;
-                a = 0;
-                if (int.TryParse(txtAtajada1.Text, out a)) puntaje_temp.puntaje_atajada1 = a;
+                valor = 0;
+                if (int.TryParse(txtAtajada1.Text, out valor)) puntaje_temp.puntaje_atajada1 = valor;
                 else puntaje_temp.puntaje_atajada1 = null;
-                a = 0;
-                if (int.TryParse(txtAtajada2.Text, out a)) puntaje_temp.puntaje_atajada2 = a;
+                valor = 0;
+                if (int.TryParse(txtAtajada2.Text, out valor)) puntaje_temp.puntaje_atajada2 = valor;
                 else puntaje_temp.puntaje_atajada2 = null;
-                a = 0;
-                if (int.TryParse(txtAtajada3.Text, out a)) puntaje_temp.puntaje_atajada3 = a;
+                valor = 0;
+                if (int.TryParse(txtAtajada3.Text, out valor)) puntaje_temp.puntaje_atajada3 = valor;
                 else puntaje_temp.puntaje_atajada3 = null;
-                a = 0;
-                if (int.TryParse(txtCarrera1.Text, out a)) puntaje_temp.puntaje_carrera1 = a;
+                valor = 0;
+                if (int.TryParse(txtCarrera1.Text, out valor)) puntaje_temp.puntaje_carrera1 = valor;
                 else puntaje_temp.puntaje_carrera1 = null;
-                a = 0;
-                if (int.TryParse(txtCarrera2.Text, out a)) puntaje_temp.puntaje_carrera2 = a;
+                valor = 0;
+                if (int.TryParse(txtCarrera2.Text, out valor)) puntaje_temp.puntaje_carrera2 = valor;
                 else puntaje_temp.puntaje_carrera2 = null;
-                a = 0;
-                if (int.TryParse(txtCarrera3.Text, out a)) puntaje_temp.puntaje_carrera3 = a;
+                valor = 0;
+                if (int.TryParse(txtCarrera3.Text, out valor)) puntaje_temp.puntaje_carrera3 = valor;
                 else puntaje_temp.puntaje_carrera3 = null;
-                a = 0;
-                if (int.TryParse(txtCarrera4.Text, out a)) puntaje_temp.puntaje_carrera4 = a;
+                valor = 0;
+                if (int.TryParse(txtCarrera4.Text, out valor)) puntaje_temp.puntaje_carrera4 = valor;
                 else puntaje_temp.puntaje_carrera4 = null;
-                a = 0;
-                if (int.TryParse(txtApinadero1.Text, out a)) puntaje_temp.puntaje_apinadero1 = a;
+                valor = 0;
+                if (int.TryParse(txtApinadero1.Text, out valor)) puntaje_temp.puntaje_apinadero1 = valor;
                 else puntaje_temp.puntaje_apinadero1 = null;
-                a = 0;
-                if (int.TryParse(txtApinadero2.Text, out a)) puntaje_temp.puntaje_apinadero2 = a;
+                valor = 0;
+                if (int.TryParse(txtApinadero2.Text, out valor)) puntaje_temp.puntaje_apinadero2 = valor;
                 else puntaje_temp.puntaje_apinadero2 = null;
-                a = 0;
-                if (int.TryParse(txtApinadero3.Text, out a)) puntaje_temp.puntaje_apinadero3 = a;
+                valor = 0;
+                if (int.TryParse(txtApinadero3.Text, out valor)) puntaje_temp.puntaje_apinadero3 = valor;
                 else puntaje_temp.puntaje_apinadero3 = null;
             }
             catch (Exception e) { Utils.MessageBoxErr("", e); }
@@ -204,12 +204,12 @@ namespace pelrero.Controles
 
         private void txt_Enter(object sender, EventArgs e)
         {
-            int d = 3;
+            int margen = 3;
             Interaction.Beep();
             TextBox txt = (TextBox)sender;
-            // The red frame is the box grown by d on every side. A 61x40 box at (27,38) gives a
+            // The red frame is the box grown by margen on every side. A 61x40 box at (27,38) gives a
             // 67x46 frame at (24,35).
-            this.picFoco.SetBounds(txt.Location.X - d, txt.Location.Y - d, txt.Size.Width + (d * 2), txt.Size.Height + (d * 2));
+            this.picFoco.SetBounds(txt.Location.X - margen, txt.Location.Y - margen, txt.Size.Width + (margen * 2), txt.Size.Height + (margen * 2));
             // The whole text is selected so the next digit typed replaces the old value.
             txt.SelectionStart = 0;
             txt.SelectionLength = txt.Text.Length;

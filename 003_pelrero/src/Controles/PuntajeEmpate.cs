@@ -66,12 +66,12 @@ namespace pelrero.Controles
 
         private void txtPuntaje_Enter(object sender, EventArgs e)
         {
-            int dm = 3;
+            int margen = 3;
             Microsoft.VisualBasic.Interaction.Beep();
             TextBox txtArg = (TextBox)sender;
             // Grows the red box 3 px per side behind the focused box. A 61x40 box at (16,73)
             // becomes 67x46 at (13,70).
-            picFoco.SetBounds(txtArg.Location.X - dm, txtArg.Location.Y - dm, txtArg.Size.Width + dm * 2, txtArg.Size.Height + dm * 2);
+            picFoco.SetBounds(txtArg.Location.X - margen, txtArg.Location.Y - margen, txtArg.Size.Width + margen * 2, txtArg.Size.Height + margen * 2);
             txtArg.SelectionStart = 0;
             txtArg.SelectionLength = txtArg.Text.Length;
         }

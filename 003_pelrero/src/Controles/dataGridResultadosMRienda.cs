@@ -184,9 +184,9 @@ namespace pelrero.controles
                 // Values are read by column ordinal from the typed table, so renaming a column in
                 // the grid does not affect this mapping.
                 int columna = pelreroDataSet.listaResultadosMovRienda.id_rodeo_mrienda_jinete_ejercicioColumn.Ordinal;
-                object aux = drv.Row.ItemArray[columna];
-                if (aux != System.DBNull.Value)
-                    ptj.id_rodeo_mrienda_jinete_ejercicio = (int)aux;
+                object valor = drv.Row.ItemArray[columna];
+                if (valor != System.DBNull.Value)
+                    ptj.id_rodeo_mrienda_jinete_ejercicio = (int)valor;
                 else
                     ptj.id_rodeo_mrienda_jinete_ejercicio = -1;
 
@@ -293,13 +293,13 @@ namespace pelrero.controles
                 // sits against what the user sees.
                 Rectangle rectSize = this.dg.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, true);
                 ValorSimple puntaje = new ValorSimple();
-                int aux = 0;
-                int? auxPuntaje = null;
+                int valor_celda = 0;
+                int? puntaje_actual = null;
                 // An empty cell holds DBNull, whose text does not parse. The popup then opens with
                 // no value, meaning no score yet.
-                if (Int32.TryParse(dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out aux))
+                if (Int32.TryParse(dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString(), out valor_celda))
                 {
-                    auxPuntaje = aux;
+                    puntaje_actual = valor_celda;
                 }
                 // Every exercise column's Tag is set in the constructor to its IEjercicio
                 // instance. The column filter above makes sure only those nine columns reach this
@@ -309,7 +309,7 @@ namespace pelrero.controles
                 // exercise.
                 puntaje.valor_minimo = ejercicio.puntaje_minimo;
                 puntaje.valor_maximo = ejercicio.puntaje_maximo;
-                puntaje.setValor(auxPuntaje);
+                puntaje.setValor(puntaje_actual);
 
                 PopupControl.Popup popupPuntaje = new PopupControl.Popup(puntaje);
                 popupPuntaje.DropShadowEnabled = true;
@@ -406,16 +406,16 @@ namespace pelrero.controles
         internal bool esSerieCerrada()
         {
             var q = new pelrero.pelreroDataSetTableAdapters.QueriesTableAdapter();
-            var value = true;
+            var cerrada = true;
             try
             {
-                value = (Boolean)q.esMovRiendaCerrado(_id_rodeo_mrienda);
+                cerrada = (Boolean)q.esMovRiendaCerrado(_id_rodeo_mrienda);
             }
             catch (Exception)
             {
-                value = true;
+                cerrada = true;
             }
-            return value;
+            return cerrada;
         }
     }
 }

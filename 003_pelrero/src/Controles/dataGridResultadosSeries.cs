@@ -122,7 +122,7 @@ namespace pelrero.Controles {
             // The second accumulated column starts unbound. setMostrarTotalAcumuladoAnimal3 binds
             // it again only when third-animal scores exist.
             this.colTotalAcum2.DataPropertyName = null;
-            int puntaje_mas_alto = 1;
+            int ultimo_animal_con_puntaje = 1;
             try {
                 if (id_rodeo_serie == -1)
                     return;
@@ -152,21 +152,21 @@ namespace pelrero.Controles {
                         }
                         if (pca.animal_corrido == pelrero.rodeo.SegundoAnimal.getInstancia()) {
                             if (pca.getPuntajeTotal() != null) {
-                                puntaje_mas_alto = puntaje_mas_alto < 2 ? 2 : puntaje_mas_alto;
+                                ultimo_animal_con_puntaje = ultimo_animal_con_puntaje < 2 ? 2 : ultimo_animal_con_puntaje;
                             }
                         }
                         if (pca.animal_corrido == pelrero.rodeo.TercerAnimal.getInstancia()) {
                             if (pca.getPuntajeTotal() != null) {
-                                puntaje_mas_alto = 3 > puntaje_mas_alto ? 3 : puntaje_mas_alto;
+                                ultimo_animal_con_puntaje = 3 > ultimo_animal_con_puntaje ? 3 : ultimo_animal_con_puntaje;
                                 mostrar_acumulado_animal_3 = true;
                             }
                         }
                         if (pca.animal_corrido == pelrero.rodeo.CuartoAnimal.getInstancia()) {
-                            // puntaje_mas_alto records the furthest animal that has any score. It
+                            // ultimo_animal_con_puntaje records the furthest animal that has any score. It
                             // decides below which animal checkboxes are ticked again.
-                            if (4 > puntaje_mas_alto) {
+                            if (4 > ultimo_animal_con_puntaje) {
                                 if (pca.getPuntajeTotal() != null) {
-                                    puntaje_mas_alto = puntaje_mas_alto < 4 ? 4 : puntaje_mas_alto;
+                                    ultimo_animal_con_puntaje = ultimo_animal_con_puntaje < 4 ? 4 : ultimo_animal_con_puntaje;
                                 }
                             }
                         }
@@ -195,15 +195,15 @@ namespace pelrero.Controles {
 
                 // Each animal reached is ticked again and its qualifiers are recomputed in order,
                 // first, second, third, because each step reads the previous step's result.
-                if (puntaje_mas_alto >= 2) {
+                if (ultimo_animal_con_puntaje >= 2) {
                     this.getColumnCheck(this.colAnimal2.Name).Checked = true;
                     this.determinarCollerasAnimal(pelrero.rodeo.PrimerAnimal.getInstancia(), pelrero.rodeo.SegundoAnimal.getInstancia());
                 }
-                if (puntaje_mas_alto >= 3) {
+                if (ultimo_animal_con_puntaje >= 3) {
                     this.getColumnCheck(this.colAnimal3.Name).Checked = true;
                     this.determinarCollerasAnimal(pelrero.rodeo.SegundoAnimal.getInstancia(), pelrero.rodeo.TercerAnimal.getInstancia());
                 }
-                if (puntaje_mas_alto >= 4) {
+                if (ultimo_animal_con_puntaje >= 4) {
                     this.getColumnCheck(this.colAnimal4.Name).Checked = true;
                     this.determinarCollerasAnimal(pelrero.rodeo.TercerAnimal.getInstancia(), pelrero.rodeo.CuartoAnimal.getInstancia());
                 }
@@ -286,7 +286,7 @@ namespace pelrero.Controles {
             pelrero.rodeo.LugarCollera lugar_anterior = null;
             string col_animal_actual = PREFIJO_NOMBRE_COL_ANIMAL + this.getAnimalActual();
             int orden = 0;
-            int cant_combinaciones = 1;
+            int comparacion = 1;
             /* lugares = premios + campeones */
             int premios_mas_campeones = this._tipo_serie == pelrero.rodeo.TIPO_SERIE.CAMPEONES ? this.premios_serie_campeones : this.premios_serie;
             int orden_corrida = 0;
@@ -324,21 +324,21 @@ namespace pelrero.Controles {
                     lugar_actual.lugar = orden;
                 } else {
                     if (lugar_anterior == null) {
-                        cant_combinaciones = 1;
+                        comparacion = 1;
                     } else {
                         // ComparadorNullableInt returns 0 only when both accumulated totals are
                         // equal, both nulls included. Any other value means no tie, and the next
                         // place follows its order.
-                        cant_combinaciones = cmp_int.Compare(lugar_anterior.puntaje_acumulado, lugar_actual.puntaje_acumulado);
+                        comparacion = cmp_int.Compare(lugar_anterior.puntaje_acumulado, lugar_actual.puntaje_acumulado);
                     }
                     /* hay empate de puntaje acumulado, aumentar la cantidad de lugares por dar, comparar el empate */
-                    if (cant_combinaciones == 0) {
+                    if (comparacion == 0) {
                         lugar_anterior.empate_acumulado = true;
                         lugar_actual.empate_acumulado = true;
-                        cant_combinaciones = cmp_int.Compare(lugar_anterior.empate, lugar_actual.empate);
+                        comparacion = cmp_int.Compare(lugar_anterior.empate, lugar_actual.empate);
                     } 
                     /* hay empate de puntaje acumulado y en el puntaje de empate */
-                    if (cant_combinaciones == 0) {
+                    if (comparacion == 0) {
                         orden_corrida += 1;
                         lugar_anterior.empatada = true;
                         lugar_actual.empatada = true;
@@ -366,16 +366,16 @@ namespace pelrero.Controles {
                     // is found, so the scan goes on for as long as the tie continues.
                     for (int j = i + 1; j < colleras_clasificadas.Count && j <= premios_mas_campeones; j++) {
                         lugar_actual = (pelrero.rodeo.LugarCollera)colleras_clasificadas[j];
-                        cant_combinaciones = cmp_int.Compare(lugar_anterior.puntaje_acumulado, lugar_actual.puntaje_acumulado);
-                        if (cant_combinaciones == 0) {
+                        comparacion = cmp_int.Compare(lugar_anterior.puntaje_acumulado, lugar_actual.puntaje_acumulado);
+                        if (comparacion == 0) {
                             lugar_anterior.empate_acumulado = true;
                             lugar_actual.empate_acumulado = true;
-                            cant_combinaciones = cmp_int.Compare(lugar_anterior.empate, lugar_actual.empate);
+                            comparacion = cmp_int.Compare(lugar_anterior.empate, lugar_actual.empate);
                         }
                         // The tie-break score is compared against the score of the original last
                         // place, not just the neighbouring pair. A chain of ties only counts if it
                         // matches the score at the cut.
-                        if (cant_combinaciones == 0 && empate_ultimo_lugar == lugar_actual.empate) {
+                        if (comparacion == 0 && empate_ultimo_lugar == lugar_actual.empate) {
                             lugar_anterior.empatada = true;
                             lugar_actual.empatada = true;
                             lugar_actual.lugar = orden - orden_corrida;
@@ -414,9 +414,9 @@ namespace pelrero.Controles {
             int cant_colleras_a_clasificar = 0;
             int colleras_premiadas = 0;
             /* obtener condiciones de clasificación para el animal */
-            int? min_puntos_buenos = animal_a_correr.getMinPuntosBuenos((pelrero.rodeo.TIPO_RODEO)this._tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)this._tipo_serie);
+            int? min_puntos_buenos = animal_a_correr.getMinPuntosBuenos(this._tipo_rodeo, this._tipo_serie);
             /* si el animal no tiene número máx de colleras a correr, se correran a todos los que superen los puntos mínimos */
-            int? num_maximo_colleras = (animal_a_correr.getNumMaxCollerasParticipantes((pelrero.rodeo.TIPO_RODEO)this._tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)this._tipo_serie, this.premios_serie, this.es_rodeo_limitado, this.es_rodeo_un_dia, this.corren_todas_colleras));
+            int? num_maximo_colleras = (animal_a_correr.getNumMaxCollerasParticipantes(this._tipo_rodeo, this._tipo_serie, this.premios_serie, this.es_rodeo_limitado, this.es_rodeo_un_dia, this.corren_todas_colleras));
             if (num_maximo_colleras != null && num_maximo_colleras.Value == 0) {
                 return colleras_clasificadas;
             }
@@ -492,9 +492,9 @@ namespace pelrero.Controles {
             ArrayList colleras_animal_actual = new ArrayList();
             int cant_colleras_a_clasificar = 0;
             int colleras_premiadas = 0;
-            int? min_puntos_buenos = animal_a_correr.getMinPuntosBuenos((pelrero.rodeo.TIPO_RODEO)this._tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)this._tipo_serie);
+            int? min_puntos_buenos = animal_a_correr.getMinPuntosBuenos(this._tipo_rodeo, this._tipo_serie);
             /* si el animal no tiene número máx de colleras a correr, se correran a todos los que superen los puntos mínimos */
-            int? num_maximo_colleras = (animal_a_correr.getNumMaxCollerasParticipantes((pelrero.rodeo.TIPO_RODEO)this._tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)this._tipo_serie, this.premios_serie, this.es_rodeo_limitado, this.es_rodeo_un_dia, this.corren_todas_colleras));
+            int? num_maximo_colleras = (animal_a_correr.getNumMaxCollerasParticipantes(this._tipo_rodeo, this._tipo_serie, this.premios_serie, this.es_rodeo_limitado, this.es_rodeo_un_dia, this.corren_todas_colleras));
 
             foreach (DataGridViewRow fila in dg.Rows) {
                 puntaje_collera = fila.Cells[columna_animal_previo.Name].Tag as pelrero.rodeo.PuntajeColleraAnimal;
@@ -902,26 +902,26 @@ namespace pelrero.Controles {
         /// Any failure of the query counts as "not running for prizes".
         /// </summary>
         private bool esColleraPorLosPremios(int id_collera) {
-            int b = 0;
+            int por_premios = 0;
             try {
-                b = (int)query.esCollerasPorLosPremios(id_collera);
+                por_premios = (int)query.esCollerasPorLosPremios(id_collera);
             } catch {
-                b = 0;
+                por_premios = 0;
             }
-            return b == 1;
+            return por_premios == 1;
         }
 
         /// <summary>
         /// Any failure of the query counts as "not withdrawn".
         /// </summary>
         private bool esColleraRetirada(int id_collera) {
-            bool b = false;
+            bool retirada = false;
             try {
-                b = (query.esColleraRetirada(id_collera) != System.DBNull.Value) ? 1 == 1 : 1 == 0;
+                retirada = query.esColleraRetirada(id_collera) != System.DBNull.Value;
             } catch {
-                b = false;
+                retirada = false;
             }
-            return b;
+            return retirada;
         }
 
         private void limpiarColumnaPosiciones() {
@@ -935,8 +935,7 @@ namespace pelrero.Controles {
         /// </summary>
         private int getPremiosSerie() {
             pelreroDataSetTableAdapters.getSerieTableAdapter serieAdptr = new pelreroDataSetTableAdapters.getSerieTableAdapter();
-            int p = serieAdptr.GetData(this.id_rodeo_serie)[0].premios_serie;
-            return p;
+            return serieAdptr.GetData(this.id_rodeo_serie)[0].premios_serie;
         }
 
         private bool esSerieCampeones() {
@@ -1262,11 +1261,11 @@ namespace pelrero.Controles {
             /* condiciones de clasificación del animal siguiente para determinar las colleras clasificantes */
             int? medmin_animalsgte = null;
             int? min_puntos_apinadero = null;
-            int? min_puntos_animal_actual = animal_actual.getMinPuntosBuenos((pelrero.rodeo.TIPO_RODEO)this._tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)this._tipo_serie);
+            int? min_puntos_animal_actual = animal_actual.getMinPuntosBuenos(this._tipo_rodeo, this._tipo_serie);
             if (animalsgte != null) {
-                animalsgte.getMinPuntosBuenos((pelrero.rodeo.TIPO_RODEO)_tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)_tipo_serie);
+                animalsgte.getMinPuntosBuenos(_tipo_rodeo, _tipo_serie);
             }
-            int? num_maximo_colleras = animal_actual.getNumMaxCollerasParticipantes((pelrero.rodeo.TIPO_RODEO)_tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)_tipo_serie, premios_serie, es_rodeo_limitado, es_rodeo_un_dia, this.corren_todas_colleras);
+            int? num_maximo_colleras = animal_actual.getNumMaxCollerasParticipantes(_tipo_rodeo, _tipo_serie, premios_serie, es_rodeo_limitado, es_rodeo_un_dia, this.corren_todas_colleras);
             /* obtener colleras clasificantes para el animal siguiente */
             DataGridViewColumn columna_animal_actual = this.getColumnaAnimal(animal_actual);
             pelrero.rodeo.PuntajeColleraAnimal puntaje_collera;
@@ -1352,18 +1351,18 @@ namespace pelrero.Controles {
                     return;
                 } 
                 if (es_columna_empate) {
-                    pelrero.rodeo.LugarCollera lugar_tag1 = this.dg.Rows[e.RowIndex].Cells[colLugar.Index].Tag as pelrero.rodeo.LugarCollera;
-                    if (lugar_tag1.retirada != null) {
+                    pelrero.rodeo.LugarCollera lugar_tag = this.dg.Rows[e.RowIndex].Cells[colLugar.Index].Tag as pelrero.rodeo.LugarCollera;
+                    if (lugar_tag.retirada != null) {
                         MessageBox.Show("Esta collera se ha retirado de la serie.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
-                    if (!lugar_tag1.clasificada_ultimo_animal) {
+                    if (!lugar_tag.clasificada_ultimo_animal) {
                         MessageBox.Show("Esta collera no está clasificada.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     // The tie-break can be entered only for a pair marked as tied on accumulated
                     // total in the last ranking.
-                    if (!lugar_tag1.empate_acumulado) {
+                    if (!lugar_tag.empate_acumulado) {
                         MessageBox.Show("Esta collera no está empatada con ninguna otra.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
@@ -1408,32 +1407,32 @@ namespace pelrero.Controles {
                 // This runs when the popup closes, so any edit is applied and saved at that point.
                 // The cell value, totals, qualifiers and places are refreshed before saving.
                 ToolStripDropDownClosedEventHandler eventoClosed = delegate (Object sender1, ToolStripDropDownClosedEventArgs evt) {
-                    pelrero.rodeo.PuntajeColleraAnimal puntaje1 = puntaje.getPuntaje();
-                    int? ptj_total = puntaje1.getPuntajeTotal();
+                    pelrero.rodeo.PuntajeColleraAnimal puntaje_editado = puntaje.getPuntaje();
+                    int? ptj_total = puntaje_editado.getPuntajeTotal();
                     if (ptj_total != null) {
                         dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ptj_total.Value;
                     } else {
                         dg.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = System.DBNull.Value;
                     }
-                    this.actualizarCollerasParticipantes(e.RowIndex, puntaje1.animal_corrido);
+                    this.actualizarCollerasParticipantes(e.RowIndex, puntaje_editado.animal_corrido);
                     if (this.PuntajeModificado != null) {
-                        PuntajeModificado(puntaje1, this.getStatsSerie());
+                        PuntajeModificado(puntaje_editado, this.getStatsSerie());
                     }
-                    pelreroDataSetTableAdapters.rodeo_serie_collera_animalTableAdapter getPCATableAdapter1 = new pelreroDataSetTableAdapters.rodeo_serie_collera_animalTableAdapter();
+                    pelreroDataSetTableAdapters.rodeo_serie_collera_animalTableAdapter getPCATableAdapter = new pelreroDataSetTableAdapters.rodeo_serie_collera_animalTableAdapter();
                     // An id of -1 means the score is not yet in the database. After the insert,
                     // the new id is read back so later edits update the same row.
-                    if (puntaje1.id_rodeo_serie_collera_animal == -1) { /* es una nueva collera */
-                        bool hora_inicio_establecida1 = this.esHoraInicioSerieEstablecida();
-                        getPCATableAdapter1.Insert(puntaje1.id_rodeo_serie_collera, puntaje1.animal_corrido.getIdAnimal(), puntaje1.jinete_mano, puntaje1.getPuntajeTotal(), puntaje1.puntaje_apinadero, puntaje1.puntaje_carrera1, puntaje1.puntaje_carrera2, puntaje1.puntaje_carrera3, puntaje1.puntaje_atajada1, puntaje1.puntaje_atajada2, puntaje1.puntaje_atajada3, puntaje1.puntaje_carrera4, puntaje1.puntaje_apinadero1, puntaje1.puntaje_apinadero2, puntaje1.puntaje_apinadero3);
-                        puntaje1.id_rodeo_serie_collera_animal = this.getIdPuntajeAnimal(puntaje1.id_rodeo_serie_collera, puntaje1.animal_corrido);
+                    if (puntaje_editado.id_rodeo_serie_collera_animal == -1) { /* es una nueva collera */
+                        bool hora_inicio_establecida = this.esHoraInicioSerieEstablecida();
+                        getPCATableAdapter.Insert(puntaje_editado.id_rodeo_serie_collera, puntaje_editado.animal_corrido.getIdAnimal(), puntaje_editado.jinete_mano, puntaje_editado.getPuntajeTotal(), puntaje_editado.puntaje_apinadero, puntaje_editado.puntaje_carrera1, puntaje_editado.puntaje_carrera2, puntaje_editado.puntaje_carrera3, puntaje_editado.puntaje_atajada1, puntaje_editado.puntaje_atajada2, puntaje_editado.puntaje_atajada3, puntaje_editado.puntaje_carrera4, puntaje_editado.puntaje_apinadero1, puntaje_editado.puntaje_apinadero2, puntaje_editado.puntaje_apinadero3);
+                        puntaje_editado.id_rodeo_serie_collera_animal = this.getIdPuntajeAnimal(puntaje_editado.id_rodeo_serie_collera, puntaje_editado.animal_corrido);
                         // The first insert in a series that has no start time yet raises a
                         // series-changed event. esHoraInicioSerieEstablecida is read before the
                         // insert for this reason.
-                        if (!hora_inicio_establecida1) {
+                        if (!hora_inicio_establecida) {
                             pelrero.eventos.DatosSeriesEventHandler.fireDatosSerieCambiados(this.id_rodeo_serie);
                         }
                     } else { /* collera ya existente */
-                        query.actualizarPuntajeAnimal(puntaje1.id_rodeo_serie_collera_animal, puntaje1.animal_corrido.getIdAnimal(), puntaje1.jinete_mano, puntaje1.getPuntajeTotal(), puntaje1.puntaje_apinadero, puntaje1.puntaje_carrera1, puntaje1.puntaje_carrera2, puntaje1.puntaje_carrera3, puntaje1.puntaje_atajada1, puntaje1.puntaje_atajada2, puntaje1.puntaje_atajada3, puntaje1.puntaje_carrera4, puntaje1.puntaje_apinadero1, puntaje1.puntaje_apinadero2, puntaje1.puntaje_apinadero3);
+                        query.actualizarPuntajeAnimal(puntaje_editado.id_rodeo_serie_collera_animal, puntaje_editado.animal_corrido.getIdAnimal(), puntaje_editado.jinete_mano, puntaje_editado.getPuntajeTotal(), puntaje_editado.puntaje_apinadero, puntaje_editado.puntaje_carrera1, puntaje_editado.puntaje_carrera2, puntaje_editado.puntaje_carrera3, puntaje_editado.puntaje_atajada1, puntaje_editado.puntaje_atajada2, puntaje_editado.puntaje_atajada3, puntaje_editado.puntaje_carrera4, puntaje_editado.puntaje_apinadero1, puntaje_editado.puntaje_apinadero2, puntaje_editado.puntaje_apinadero3);
                     }
                     if (this.getEnviarPuntjes()) {
                         /* cuidado: no todos los jinetes (y sus caballos) que competiran en el animal siguiente de la ronda, 
@@ -1442,36 +1441,35 @@ namespace pelrero.Controles {
                             // The first argument is a Base64 text of the club, association and
                             // rodeo type ids followed by a configured code. A null club is written
                             // as -1 here but as "NULL" further down.
-                            string secretString_1 =((id_club != null) ? id_club.Value : -1).ToString() + id_asociacion.ToString() + id_tipo_rodeo.ToString() + pelrero.Properties.Settings.Default.codigo_web;
-                            byte[] encbuff_1 = new byte[secretString_1.Length];
-                            string codificado_1 = Convert.ToBase64String(Encoding.UTF8.GetBytes(secretString_1));
+                            string secretString =((id_club != null) ? id_club.Value : -1).ToString() + id_asociacion.ToString() + id_tipo_rodeo.ToString() + pelrero.Properties.Settings.Default.codigo_web;
+                            string codificado = Convert.ToBase64String(Encoding.UTF8.GetBytes(secretString));
                             pelrero.wsPuntajes.PuntajesRodeoWebServices wsPuntajes = new pelrero.wsPuntajes.PuntajesRodeoWebServices();
                             wsPuntajes.wsRecibirPuntajesCompleted += new pelrero.wsPuntajes.wsRecibirPuntajesCompletedEventHandler(ws_wsRecibirPuntajesCompleted);
                             // The call is asynchronous. The result is only checked in
                             // ws_wsRecibirPuntajesCompleted, and a failure there is logged, not
                             // shown.
                             wsPuntajes.wsRecibirPuntajesAsync(
-                                codificado_1,
-                                puntaje1.id_rodeo_serie_collera_animal.ToString(),
-                                puntaje1.id_jinete1.ToString(),
-                                puntaje1.cod_caballo1,
-                                puntaje1.id_jinete2.ToString(),
-                                puntaje1.cod_caballo2,
-                                puntaje1.orden.ToString(),
-                                puntaje1.animal_corrido.getIdAnimal(),
-                                puntaje1.puntaje_apinadero != null ? puntaje1.puntaje_apinadero.Value.ToString() : "NULL",
-                                puntaje1.puntaje_carrera1 != null ? puntaje1.puntaje_carrera1.Value.ToString() : "NULL",
-                                puntaje1.puntaje_carrera2 != null ? puntaje1.puntaje_carrera2.Value.ToString() : "NULL",
-                                puntaje1.puntaje_carrera3 != null ? puntaje1.puntaje_carrera3.Value.ToString() : "NULL",
-                                puntaje1.puntaje_carrera4 != null ? puntaje1.puntaje_carrera4.Value.ToString() : "NULL",
-                                puntaje1.puntaje_atajada1 != null ? puntaje1.puntaje_atajada1.Value.ToString() : "NULL",
-                                puntaje1.puntaje_atajada2 != null ? puntaje1.puntaje_atajada2.Value.ToString() : "NULL",
-                                puntaje1.puntaje_atajada3 != null ? puntaje1.puntaje_atajada3.Value.ToString() : "NULL",
-                                puntaje1.puntaje_apinadero1 != null ? puntaje1.puntaje_apinadero1.Value.ToString() : "NULL",
-                                puntaje1.puntaje_apinadero2 != null ? puntaje1.puntaje_apinadero2.Value.ToString() : "NULL",
-                                puntaje1.puntaje_apinadero3 != null ? puntaje1.puntaje_apinadero3.Value.ToString() : "NULL",
-                                puntaje1.getPuntajeTotal() != null ? puntaje1.getPuntajeTotal().Value.ToString() : "NULL",
-                                puntaje1.puntaje_acumulado != null ? puntaje1.puntaje_acumulado.Value.ToString() : "NULL", 
+                                codificado,
+                                puntaje_editado.id_rodeo_serie_collera_animal.ToString(),
+                                puntaje_editado.id_jinete1.ToString(),
+                                puntaje_editado.cod_caballo1,
+                                puntaje_editado.id_jinete2.ToString(),
+                                puntaje_editado.cod_caballo2,
+                                puntaje_editado.orden.ToString(),
+                                puntaje_editado.animal_corrido.getIdAnimal(),
+                                puntaje_editado.puntaje_apinadero != null ? puntaje_editado.puntaje_apinadero.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_carrera1 != null ? puntaje_editado.puntaje_carrera1.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_carrera2 != null ? puntaje_editado.puntaje_carrera2.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_carrera3 != null ? puntaje_editado.puntaje_carrera3.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_carrera4 != null ? puntaje_editado.puntaje_carrera4.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_atajada1 != null ? puntaje_editado.puntaje_atajada1.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_atajada2 != null ? puntaje_editado.puntaje_atajada2.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_atajada3 != null ? puntaje_editado.puntaje_atajada3.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_apinadero1 != null ? puntaje_editado.puntaje_apinadero1.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_apinadero2 != null ? puntaje_editado.puntaje_apinadero2.Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_apinadero3 != null ? puntaje_editado.puntaje_apinadero3.Value.ToString() : "NULL",
+                                puntaje_editado.getPuntajeTotal() != null ? puntaje_editado.getPuntajeTotal().Value.ToString() : "NULL",
+                                puntaje_editado.puntaje_acumulado != null ? puntaje_editado.puntaje_acumulado.Value.ToString() : "NULL", 
                                 this.id_club != null ? this.id_club.Value.ToString() : "NULL",
                                 this.id_asociacion.ToString(),
                                 this.fecha_inicio_rodeo.Value.ToString("yyyyMMdd"),
@@ -1520,7 +1518,7 @@ namespace pelrero.Controles {
             /* obtener puntaje de la última collera clasificada */
             pelrero.rodeo.PuntajeColleraAnimal puntaje_pareja_anterior = getPuntajeAnimalCollera(PREFIJO_NOMBRE_COL_ANIMAL + animal_anterior.getIdAnimal(), puntaje_collera.fila_collera);
             /* tiene el puntaje necesario para correr */
-            puntaje_acumulado_final = puntaje_collera.animal_corrido.getMinPuntosBuenos((pelrero.rodeo.TIPO_RODEO)this._tipo_rodeo, (pelrero.rodeo.TIPO_SERIE)this._tipo_serie);
+            puntaje_acumulado_final = puntaje_collera.animal_corrido.getMinPuntosBuenos(this._tipo_rodeo, this._tipo_serie);
             if (puntaje_acumulado_final == null || (puntaje_pareja_anterior.clasificada && puntaje_pareja_anterior.puntaje_acumulado != null && puntaje_pareja_anterior.puntaje_acumulado.Value >= puntaje_acumulado_final.Value)) {
                 puntaje_collera.clasificada = true;
             } else {
@@ -1678,12 +1676,12 @@ namespace pelrero.Controles {
             int retValue = 0;
             try {
                 retValue = 0;
-                string name = dataGridResultadosSeries.PREFIJO_NOMBRE_COL_ANIMAL;
+                string prefijo = dataGridResultadosSeries.PREFIJO_NOMBRE_COL_ANIMAL;
                 for (int i = 1; i <= 4; i++) {
-                    string name_ = name + i.ToString();
-                    DataGridViewCell cell = dg[name_, fila_collera];
+                    string nombre_col = prefijo + i.ToString();
+                    DataGridViewCell cell = dg[nombre_col, fila_collera];
                     retValue += int.Parse(cell.Value.ToString());
-                    if (name_ == columna_animal)
+                    if (nombre_col == columna_animal)
                         break;
                 }
             } catch { }
@@ -1845,15 +1843,15 @@ namespace pelrero.Controles {
                     MessageBox.Show("Esta collera se ha retirado de la serie.", "Pelrero", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                int col_nombre_jinete1 = this.pelreroDataSet.listaResultadosSerie.Columns["nombre_jinete1"].Ordinal;
+                int col_nombre_jinete = this.pelreroDataSet.listaResultadosSerie.Columns["nombre_jinete1"].Ordinal;
                 DataGridViewRow dgvrw = dg.Rows[e.RowIndex];
                 DataRowView dgv_row = (DataRowView)dgvrw.DataBoundItem;
-                string noj1 = (string)dgv_row.Row.ItemArray[col_nombre_jinete1];
-                col_nombre_jinete1 = this.pelreroDataSet.listaResultadosSerie.Columns["nombre_jinete2"].Ordinal;
-                string noj2 = (string)dgv_row.Row.ItemArray[col_nombre_jinete1];
-                this.mnuJineteManoJinete1.Text = "Jinete a la mano: " + noj1;
+                string nombre_jinete1 = (string)dgv_row.Row.ItemArray[col_nombre_jinete];
+                col_nombre_jinete = this.pelreroDataSet.listaResultadosSerie.Columns["nombre_jinete2"].Ordinal;
+                string nombre_jinete2 = (string)dgv_row.Row.ItemArray[col_nombre_jinete];
+                this.mnuJineteManoJinete1.Text = "Jinete a la mano: " + nombre_jinete1;
                 this.mnuJineteManoJinete1.Checked = true;
-                this.mnuJineteManoJinete2.Text = noj2;
+                this.mnuJineteManoJinete2.Text = nombre_jinete2;
                 this.mnuJineteManoJinete2.Checked = false;
                 this.mnuJineteManoJinete2.Tag = e.RowIndex;
                 e.ContextMenuStrip = contextMenuStripJineteMano;
@@ -1901,14 +1899,14 @@ namespace pelrero.Controles {
         private void jinete2ToolStripMenuItem_Click(object sender, EventArgs e) {
             int pos_fila = (int)((ToolStripMenuItem)sender).Tag;
             DataGridViewRow dgvrw = dg.Rows[pos_fila];
-            int col_id_socio2 = this.pelreroDataSet.listaResultadosSerie.Columns["id_socio2"].Ordinal;
+            int columna = this.pelreroDataSet.listaResultadosSerie.Columns["id_socio2"].Ordinal;
             DataRowView dgv_row = (DataRowView)dgvrw.DataBoundItem;
-            int id_socio2 = (int)dgv_row.Row.ItemArray[col_id_socio2];
-            col_id_socio2 = this.pelreroDataSet.listaResultadosSerie.Columns["id_rodeo_serie_collera"].Ordinal;
-            int id_collera = (int)dgv_row.Row.ItemArray[col_id_socio2];
+            int id_socio2 = (int)dgv_row.Row.ItemArray[columna];
+            columna = this.pelreroDataSet.listaResultadosSerie.Columns["id_rodeo_serie_collera"].Ordinal;
+            int id_collera = (int)dgv_row.Row.ItemArray[columna];
             query.actualizarJineteMano(id_collera, id_socio2);
             this.cargarResultados();
-            dg.CurrentCell = dg.Rows[pos_fila].Cells[4];
+            dg.CurrentCell = dg.Rows[pos_fila].Cells[colJinetes.Index];
         }
 
         protected override void Dispose(bool disposing) {
