@@ -61,13 +61,13 @@ namespace ConsumirServicios
 
                 // The reply is parsed into this same type, so the server's JSON must carry a
                 // "Version" property; other properties are ignored unless they match.
-                VersionRest Objeto = JsonConvert.DeserializeObject<VersionRest>(response.Content);
+                VersionRest respuesta = JsonConvert.DeserializeObject<VersionRest>(response.Content);
 
                 // An empty body yields null, and Version then keeps its previous value with no
                 // error code set.
-                if (Objeto != null)
+                if (respuesta != null)
                 {
-                    Version= Objeto.Version;
+                    Version= respuesta.Version;
                 }
 
 
